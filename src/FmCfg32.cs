@@ -1037,7 +1037,7 @@ namespace Velderia
 				pSettings.Logs = this.chkLogs.Checked;
 				pSettings.LogName = TxBoxName.Text.Trim();
 
-				ClsLogs.csvTorlevexName = TxBoxName.Text.Trim();
+				ClsLogs.csvKsmName = TxBoxName.Text.Trim();
 				ClsLogs.csvPath = TxBoxFolder.Text.Trim();
 				pSettings.Save();
 			}
