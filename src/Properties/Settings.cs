@@ -10,13 +10,38 @@ namespace Velderia.Properties {
     internal sealed partial class Settings : ApplicationSettingsBase {
 
         /// <summary>
-        /// Indexer-only keys: name pattern, first and last number, type and default value.
+        /// Indexer-only keys: prefix, first and last number (-1: none), suffix, type and default.
+        /// The last alarm/relay values default to numbers inside the settings dialogs' ranges.
         /// </summary>
         private static readonly object[,] arrKeys = {
-            { "MxCh", 0, 6, typeof(string), "" },
-            { "MnCh", 0, 6, typeof(string), "" },
-            { "AlxMxCh", 0, 5, typeof(string), "" },
-            { "AlxMnCh", 0, 5, typeof(string), "" },
+            { "MxCh", 0, 6, "", typeof(string), "" },
+            { "MnCh", 0, 6, "", typeof(string), "" },
+            { "AlxMxCh", 0, 5, "", typeof(string), "" },
+            { "AlxMnCh", 0, 5, "", typeof(string), "" },
+            { "Adf", 1, 3, "C", typeof(string), "40" },
+            { "Adf", 1, 3, "F", typeof(string), "104" },
+            { "Rdf", 1, 3, "C", typeof(string), "45" },
+            { "Rdf", 1, 3, "F", typeof(string), "113" },
+            { "Adf", 4, 5, "", typeof(string), "1000" },
+            { "Rdf", 4, 5, "", typeof(string), "1000" },
+            { "Adf6", -1, -1, "C", typeof(string), "1" },
+            { "Adf6", -1, -1, "F", typeof(string), "0.3" },
+            { "Rdf6", -1, -1, "C", typeof(string), "1" },
+            { "Rdf6", -1, -1, "F", typeof(string), "0.3" },
+            { "AL", 0, 2, "C", typeof(string), "40" },
+            { "AL", 0, 2, "F", typeof(string), "104" },
+            { "RY", 0, 2, "C", typeof(string), "45" },
+            { "RY", 0, 2, "F", typeof(string), "113" },
+            { "AL3", -1, -1, "C", typeof(string), "1" },
+            { "AL3", -1, -1, "F", typeof(string), "0.3" },
+            { "RY3", -1, -1, "C", typeof(string), "1" },
+            { "RY3", -1, -1, "F", typeof(string), "0.3" },
+            { "AL", 4, 6, "", typeof(int), "1000" },
+            { "RY", 4, 6, "", typeof(int), "1000" },
+            { "AL7", -1, -1, "C", typeof(float), "1" },
+            { "AL7", -1, -1, "F", typeof(float), "0.3" },
+            { "RY7", -1, -1, "C", typeof(float), "1" },
+            { "RY7", -1, -1, "F", typeof(float), "0.3" },
         };
 
         private static Settings defaultInstance = MsAddKeys((Settings)Synchronized(new Settings()));
@@ -29,14 +54,23 @@ namespace Velderia.Properties {
             SettingsProperty pattern = s.Properties["ComPort"];
             for (int k = 0; k < arrKeys.GetLength(0); k++) {
                 for (int i = (int)arrKeys[k, 1]; i <= (int)arrKeys[k, 2]; i++) {
-                    s.Properties.Add(new SettingsProperty((string)arrKeys[k, 0] + (i < 0 ? "" : i.ToString()),
-                        (Type)arrKeys[k, 3], pattern.Provider, false, arrKeys[k, 4],
+                    s.Properties.Add(new SettingsProperty((string)arrKeys[k, 0] + (i < 0 ? "" : i.ToString()) + arrKeys[k, 3],
+                        (Type)arrKeys[k, 4], pattern.Provider, false, arrKeys[k, 5],
                         SettingsSerializeAs.String, pattern.Attributes, false, false));
                 }
             }
             if (String.IsNullOrEmpty(s.LogPath))
                 s.LogPath = ClsFiles.CPath(0);
             return s;
+        }
+
+        /// <summary>
+        /// A value is stored as its key's type: FmMain32 writes its RPM keys (AL4, AL5, ...) as
+        /// text where FmMain3c writes the same keys as numbers, and the decimal Fan* properties set ints.
+        /// </summary>
+        public override object this[string propertyName] {
+            get { return base[propertyName]; }
+            set { base[propertyName] = value is IConvertible ? Convert.ChangeType(value, Properties[propertyName].PropertyType) : value; }
         }
 
         [UserScopedSetting, DefaultSettingValue("False")]
