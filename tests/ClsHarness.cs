@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Velderia.Stubs;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Velderia.Tests
+{
+    /// <summary>
+    /// Test helper: the stand-in unit on a socat pseudo-terminal pair (default /dev/ttyUSB0), the
+    /// Mono stand-ins, and the message pump. Message boxes are closed as they open and their
+    /// texts kept in Messages. Dispose stops the unit and socat and closes the forms.
+    /// </summary>
+    public sealed class ClsHarness : IDisposable
+    {
+        public static readonly List<string> Messages = new List<string>();
+        static readonly string dir = AppDomain.CurrentDomain.BaseDirectory;
+        readonly List<Process> procs = new List<Process>();
+        readonly System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public ClsHarness(string fw) : this("/dev/ttyUSB0", fw)
+        {
+        }
+
+        public ClsHarness(string link, string fw, params string[] unitArgs)
+        {
+            Messages.Clear();
+            ClsMono.Start();
+            boxes.Tick += (s, e) => MsCloseBoxes();
+            boxes.Start();
+            Velderia.Properties.Settings.Default.ComPort = link;
+            if (fw != null)
+                StartUnit(link, fw, unitArgs);
+        }
+
+        /// <summary>
+        /// A socat pair whose near end is link; the unit for fw plays the far end (none when fw
+        /// is null, so nothing answers on link).
+        /// </summary>
+        public void StartUnit(string link, string fw, params string[] unitArgs)
+        {
+            string far = "/tmp/velderia-test" + Path.GetFileName(link);
+            File.Delete(far);
+            procs.Add(Process.Start(new ProcessStartInfo("socat",
+                "pty,raw,echo=0,link=" + link + " pty,raw,echo=0,link=" + far) { UseShellExecute = false }));
+            for (int i = 0; i < 50 && !File.Exists(far); i++)
+                Thread.Sleep(100);
+            if (fw != null)
+                procs.Add(Process.Start(new ProcessStartInfo("mono",
+                    "\"" + Path.Combine(dir, "VelderiaStubs.exe") + "\" unit " + fw + " " + far + " " + string.Join(" ", unitArgs)) { UseShellExecute = false }));
+            Thread.Sleep(500);
+        }
+
+        /// <summary>
+        /// Starts the program as Program.Main does and pumps until a form of type T is open.
+        /// </summary>
+        public static T Open<T>(int ms = 15000) where T : Form
+        {
+            new FmStart().Show();
+            Assert.True(Until(() => Find<T>() != null, ms), "no " + typeof(T).Name + "; messages: " + string.Join(" | ", Messages));
+            return Find<T>();
+        }
+
+        public static T Find<T>() where T : Form
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f is T)
+                    return (T)f;
+            return null;
+        }
+
+        /// <summary>
+        /// Pumps messages until cond holds or ms pass.
+        /// </summary>
+        public static bool Until(Func<bool> cond, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!cond())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                ClsSys.CDelay(50);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Calls a form's private method (an event handler or a Ms*/Mf* helper).
+        /// </summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Invoke(target, args);
+        }
+
+        /// <summary>
+        /// A form's private field, e.g. a label.
+        /// </summary>
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .GetValue(target);
+        }
+
+        /// <summary>
+        /// Stops the unit (SIGSTOP) or lets it answer again (SIGCONT).
+        /// </summary>
+        public void Pause(bool stop)
+        {
+            Process.Start("kill", (stop ? "-STOP " : "-CONT ") + procs[procs.Count - 1].Id).WaitForExit();
+        }
+
+        static void MsCloseBoxes()
+        {
+            foreach (Form f in new List<Form>(MfForms()))
+            {
+                if (f.GetType().Name != "MessageBoxForm")
+                    continue;
+                FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Messages.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
+                f.Close();
+            }
+        }
+
+        static IEnumerable<Form> MfForms()
+        {
+            foreach (Form f in Application.OpenForms)
+                yield return f;
+        }
+
+        public void Dispose()
+        {
+            boxes.Stop();
+            foreach (Form f in new List<Form>(MfForms()))
+                f.Dispose();
+            foreach (Process p in procs)
+            {
+                try { Process.Start("kill", "-CONT " + p.Id).WaitForExit(); p.Kill(); p.WaitForExit(); } catch { }
+            }
+            ClsSerial.ActConn = false;
+        }
+    }
+}
