@@ -32,6 +32,25 @@ namespace Velderia.Tests
             }
         }
 
+        [Fact]
+        public void DisplayOnStartupOffStartsTheMainWindowHidden()
+        {
+            using (new ClsHarness("32"))
+            {
+                Velderia.Properties.Settings.Default.StartOpen = false;
+                try
+                {
+                    FmMain32 main = ClsHarness.Open<FmMain32>();
+                    ClsSys.CDelay(500);
+                    Assert.False(main.Visible);
+                }
+                finally
+                {
+                    Velderia.Properties.Settings.Default.StartOpen = true;
+                }
+            }
+        }
+
         static Form MfMain(System.Type t)
         {
             foreach (Form f in Application.OpenForms)
