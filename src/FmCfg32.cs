@@ -697,7 +697,7 @@ namespace Velderia
 					if (cStr == "AAAA")
 					{
 						bSet = false;
-						keyStr = "A"+cUnitTm+i.ToString();
+						keyStr = "AL"+i.ToString()+cUnitTm;
 						dVal = Convert.ToDecimal(pSettings[keyStr]); // 마지막 사용한 값
 					}
 					else
@@ -716,7 +716,7 @@ namespace Velderia
 					if (cStr  == "AAAA")
 					{
 						bSet = false;
-						keyStr = "R"+cUnitTm+i.ToString();
+						keyStr = "RY"+i.ToString()+cUnitTm;
 						dVal = Convert.ToDecimal(pSettings[keyStr]); // 마지막 사용한 값
 					}
 					else
@@ -756,7 +756,7 @@ namespace Velderia
 					cStr = cHx[j]+cHx[j+1];
 					if (cStr  == "AAAA")
 					{
-						bSet = false; keyStr = "A"+(i+4).ToString();
+						bSet = false; keyStr = "AL"+(i+4).ToString();
 						dVal = Convert.ToDecimal(pSettings[keyStr]); // 마지막 사용한 값
 					}
 					else
@@ -772,7 +772,7 @@ namespace Velderia
 					cStr = cHx[j]+cHx[j+1];
 					if (cStr  == "AAAA")
 					{
-						bSet = false; keyStr = "R"+(i+4).ToString();
+						bSet = false; keyStr = "RY"+(i+4).ToString();
 						dVal = Convert.ToDecimal(pSettings[keyStr]); // 마지막 사용한 값
 					}
 					else
@@ -800,7 +800,7 @@ namespace Velderia
 				cStr = cHx[26]+cHx[27];
 				if (cStr  == "AAAA")
 				{
-					bSet = false; keyStr = "A"+cUnitTm+"3";
+					bSet = false; keyStr = "AL3"+cUnitTm;
 					dVal = Convert.ToDecimal(pSettings[keyStr]); // 마지막 사용한 값
 				}
 				else
@@ -814,7 +814,7 @@ namespace Velderia
 				cStr = cHx[38]+cHx[39];
 				if (cStr  == "AAAA")
 				{
-					bSet = false; keyStr = "R"+cUnitTm+"3";
+					bSet = false; keyStr = "RY3"+cUnitTm;
 					dVal = Convert.ToDecimal(pSettings[keyStr]); // 마지막 사용한 값
 				}
 				else

@@ -1235,6 +1235,7 @@ namespace Velderia
             this.StripMnu4.Name = "StripMnu4";
             this.StripMnu4.Size = new System.Drawing.Size(206, 22);
             this.StripMnu4.Text = "Show in taskbar";
+            this.StripMnu4.Click += new System.EventHandler(this.StripMnu4_Click);
             // 
             // toolStripComboBox1
             // 

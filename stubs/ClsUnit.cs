@@ -33,7 +33,7 @@ namespace Velderia.Stubs
                 "ry1@32:T=45 ry2@34:T=50 ry3@36:T=50 ry6@38:F=0.5 ry4@40:W=300 ry5@42:W=300 unit@45:B=1 lvset@49:B=1" } },
             { "32", new[] { "51",
                 "liq@2:T=25.0 ch1@4:T=30.0 ch2@6:T=28.5 fan@8:W=1500 pump@10:W=2400 flow@12:F=5.0 level@47:B=1",
-                "fanset@14:W=50 heater@16:B=1 pmp@17:B=5 meter@18:W=0x0712 al1@20:T=40 al2@22:T=45 al3@24:T=45 al6@26:F=1.0 al4@28:W=500 al5@30:W=500 " +
+                "fanset@14:W=50 heater@16:B=0x10 pmp@17:B=5 meter@18:W=0x0712 al1@20:T=40 al2@22:T=45 al3@24:T=45 al6@26:F=1.0 al4@28:W=500 al5@30:W=500 " +
                 "ry1@32:T=45 ry2@34:T=50 ry3@36:T=50 ry6@38:F=0.5 ry4@40:W=300 ry5@42:W=300 unit@45:B=1 lvset@49:B=1" } },
             { "3c", new[] { "51",
                 "liq@2:T=30.0 ext@4:T=28.5 amb@6:T=25.0 fan@8:W=1200 pump@10:W=2400 flow@12:F=3.5 level@47:B=1",

@@ -20,6 +20,11 @@ namespace Velderia.Tests
     public sealed class ClsHarness : IDisposable
     {
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>
+        /// Button texts to press, in order, on the next modal dialogs showing such a button
+        /// (message box, FrmExitBox, FrmAbout...); their texts go to Messages too.
+        /// </summary>
+        public static readonly Queue<string> Answers = new Queue<string>();
         static readonly string dir = AppDomain.CurrentDomain.BaseDirectory;
         readonly List<Process> procs = new List<Process>();
         readonly System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 50 };
@@ -31,6 +36,7 @@ namespace Velderia.Tests
         public ClsHarness(string link, string fw, params string[] unitArgs)
         {
             Messages.Clear();
+            Answers.Clear();
             ClsMono.Start();
             boxes.Tick += (s, e) => MsCloseBoxes();
             boxes.Start();
@@ -120,12 +126,38 @@ namespace Velderia.Tests
         {
             foreach (Form f in new List<Form>(MfForms()))
             {
-                if (f.GetType().Name != "MessageBoxForm")
+                Button b = Answers.Count > 0 && f.Modal ? MfButton(f, Answers.Peek()) : null;
+                if (b == null && f.GetType().Name != "MessageBoxForm")
                     continue;
                 FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                Messages.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
-                f.Close();
+                Label l = fi == null ? MfControl<Label>(f, null) : null;
+                Messages.Add(fi != null ? (string)fi.GetValue(f) : l != null ? l.Text : f.Text);
+                if (b == null)
+                    f.Close();
+                else
+                {
+                    Answers.Dequeue();
+                    b.PerformClick();
+                }
             }
+        }
+
+        static Button MfButton(Control c, string text)
+        {
+            return MfControl<Button>(c, x => x.Text.Replace("&", "") == text);
+        }
+
+        static T MfControl<T>(Control c, Func<T, bool> match) where T : Control
+        {
+            foreach (Control x in c.Controls)
+            {
+                T t = x as T;
+                if (t == null || (match != null && !match(t)))
+                    t = MfControl(x, match);
+                if (t != null)
+                    return t;
+            }
+            return null;
         }
 
         static IEnumerable<Form> MfForms()
