@@ -75,6 +75,20 @@ namespace Velderia
             MainSetButton.Enabled = true ;
         }
 
+        private bool cViewON = false, cViewOFF = false;
+        private void TimeSetActForm_Tick( object sender , EventArgs e )
+        {
+            // Acts only when the connection state changes, as the other settings dialogs do.
+            if ( ClsSerial.ActConn )
+            {
+                if ( !cViewON ) { cViewON = true ; cViewOFF = false ; this.Cursor = Cursors.Arrow ; }
+            }
+            else
+            {
+                if ( !cViewOFF ) { cViewOFF = true ; cViewON = false ; this.Cursor = Cursors.Arrow ; }
+            }
+        }
+
         private void BtnEnd_Click( object sender , EventArgs e )
         {
             MainSetButton.Enabled = true ;
@@ -229,7 +243,9 @@ namespace Velderia
                 {
                     string sInput;
                     // Channels 0 to 6 give the setting keys MxCh0..MxCh6 and MnCh0..MnCh6. Both
-                    // the stored and the live arrMax/arrMin values are cleared to "".
+                    // the stored and the live arrMax/arrMin values are cleared to "", and for
+                    // channels 0 to 5 the AlxMxCh/AlxMnCh keys and arrMaxAlx/arrMinAlx that the
+                    // main window shows.
                     for (int ch = 0; ch < 7; ch++)
                     {
                         sInput = ch.ToString();
@@ -239,6 +255,13 @@ namespace Velderia
 
                         ClsReceive.arrMax[ch] = "";
                         ClsReceive.arrMin[ch] = "";
+                        if (ch < 6)
+                        {
+                            pSettings["AlxMxCh" + ch.ToString()] = "";
+                            pSettings["AlxMnCh" + ch.ToString()] = "";
+                            ClsReceive.arrMaxAlx[ch] = "";
+                            ClsReceive.arrMinAlx[ch] = "";
+                        }
 
                         pSettings.Save();
                     }
@@ -592,6 +615,7 @@ namespace Velderia
             // TimeSetActForm
             // 
             this.TimeSetActForm.Interval = 1000 ;
+            this.TimeSetActForm.Tick += new EventHandler( this.TimeSetActForm_Tick ) ;
             // 
             // FmCfg00
             // 

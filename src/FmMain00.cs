@@ -200,7 +200,9 @@ namespace Velderia
                 if (ActTimeSendData) { return; }
                 ActTimeSendData = true;
                 MsSendReceiveHex();
-                if (ClsReceive.ActOn)
+                // A Disconnect handled inside the poll's wait has closed the port; it must not
+                // be undone here.
+                if (ClsReceive.ActOn && SPort.IsOpen)
                 {
                     ClsSerial.ActConn = true;
                     ClsSerial.ErrSendCnt = 0;
@@ -663,7 +665,10 @@ namespace Velderia
                 // LogSec is in seconds, so 5 gives a 5000 ms timer interval.
                 TimeLogs.Interval = pSettings.LogSec * 1000;
 
-                StripMnu3.Checked = pSettings.AlwayTop;
+                StripMnu1.Checked = pSettings.AlwayTop;
+                StripMnu2.Checked = pSettings.StartWin;
+                StripMnu3.Checked = pSettings.StartOpen;
+                StripMnu4.Checked = pSettings.Minimize;
                 StripMnuCbo.Text = pSettings.Opacity.ToString();
 
                 // The first run with no log path stores a default from ClsFiles.CPath(0), so later
@@ -2823,6 +2828,7 @@ namespace Velderia
             this.Chart1.Size = new System.Drawing.Size(648, 69);
             this.Chart1.TabIndex = 193;
             this.Chart1.Text = "chart1";
+            this.Chart1.ContextMenuStrip = this.MnuChart;
             // 
             // pnlbtm
             // 
