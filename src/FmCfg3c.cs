@@ -325,9 +325,10 @@ namespace Velderia
 				if (ccu == 0)   //--- Set Unit ---
 				{ //Temp. --
 					// Fahrenheit to Celsius. The set point uses the full formula: 104 gives
-					// round(72 / 1.8), which is 40. The alarm and relay thresholds are only
-					// scaled, without the 32 offset: 90 becomes 50.
-					chTemp = Math.Round((chTemp - 32) / 1.8);
+					// round(72 / 1.8), which is 40; in the difference modes it is only scaled.
+					// The alarm and relay thresholds are only scaled, without the 32 offset: 90
+					// becomes 50.
+					chTemp = CbBxFan.SelectedIndex >= 2 ? Math.Round(chTemp / 1.8) : Math.Round((chTemp - 32) / 1.8);
 					chTmpA1 = Math.Round(chTmpA1 / 1.8);
 					chTmpR1 = Math.Round(chTmpR1 / 1.8);
 					//Flow --
@@ -338,9 +339,10 @@ namespace Velderia
 				}
 				else
 				{ //Temp. --
-					// Celsius to Fahrenheit. A set point of 40 becomes 104, and a threshold of 50
-					// becomes 90. Flow is capped at the 5.3 GPM maximum.
-					chTemp = Math.Round((chTemp * 1.8) + 32);
+					// Celsius to Fahrenheit. A set point of 40 becomes 104 (in the difference
+					// modes 72), and a threshold of 50 becomes 90. Flow is capped at the 5.3 GPM
+					// maximum.
+					chTemp = CbBxFan.SelectedIndex >= 2 ? Math.Round(chTemp * 1.8) : Math.Round((chTemp * 1.8) + 32);
 					chTmpA1 = Math.Round((chTmpA1 * 1.8));
 					chTmpR1 = Math.Round((chTmpR1 * 1.8));
 					//Flow --
@@ -804,8 +806,8 @@ namespace Velderia
 
 				cSdHx[17] = np.ToString("X2");
 				//Alarm Relay Temp. 0
-				cSdHx[18] = "07";
-				cSdHx[19] = "12";
+				cSdHx[18] = "06";
+				cSdHx[19] = "AE";
 				MfTemp(NrUpDnA1.Value, 20, 21);
 				MfFlow(CkBxA6, NrUpDnA6.Value, 26, 27);
 				MfRPM(CkBxA4, NrUpDnA4.Value, 28, 29);

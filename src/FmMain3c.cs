@@ -416,6 +416,7 @@ namespace Velderia
                 // again.
                 if (!ClsSerial.ActConn) return;
                 MsSendReceiveHex();    // Send/Receive
+                if (!ClsSerial.ActConn) return;  // Disconnected during the 500 ms wait.
 
                 if (ClsReceive.ActOn)
                 {
@@ -1286,12 +1287,12 @@ namespace Velderia
             string rMsg = "";
             try
             {
-                // -50 is the placeholder for "no reading this tick". It stays in place when the
+                // -200 is the placeholder for "no reading this tick". It stays in place when the
                 // marker or a parse error skips the assignment below.
-                MxMnKSM[n] = -50;
+                MxMnKSM[n] = -200;
 
                 // "0FAC" is the out-of-range marker. The log slot is set to null and the min/max
-                // slot keeps the -50 placeholder set above.
+                // slot keeps the -200 placeholder set above.
                 if (fHx == "0FAC")  // temp over 125℃
                 {
                     rMsg = "Over range";
@@ -1325,7 +1326,7 @@ namespace Velderia
             float tCh = 0;
             try
             {
-                MxMnKSM[n] = -50;
+                MxMnKSM[n] = -200;
 
                 // Either input at the out-of-range marker makes the difference meaningless, so the
                 // channel reports over range.
@@ -1455,7 +1456,7 @@ namespace Velderia
                 
                 ClsLogs.arrTxCur[7] = rMsg;
 
-                if (Cur7.ForeColor != tmpColor) Cur7.ForeColor = tmpColor;
+                if (Cur8.ForeColor != tmpColor) Cur8.ForeColor = tmpColor;
                 return rMsg;                
             }
             catch
@@ -1540,7 +1541,7 @@ namespace Velderia
                     tCh = (Convert.ToInt32(fHx, 16) - 2000) / 10f; // Convert.ToInt32(Hex,16) the valus in dec.
                     if (ClsSys.Unit > 0)	// Convert C to F
                     {
-                        tCh = (float)Math.Round(tCh * 1.8f, 1);  // Float of one decimal places.
+                        tCh = (float)Math.Round(tCh * 1.8f + 32, 1);  // Float of one decimal places.
                     }
 
                     rMsg = tCh.ToString() + " " + cDot + ClsSys.UnitTmp;  // formatted string
@@ -1942,9 +1943,9 @@ namespace Velderia
                     MyCh = MxMnKSM[n];
                     MyUn = ClsReceive.arrMin[n];
 
-                    // -50 is the placeholder written by the temperature routines. It blanks the
+                    // -200 is the placeholder written by the temperature routines. It blanks the
                     // label only while no min has been stored.
-                    if (MyUn == "" && MyCh == -50)
+                    if (MyUn == "" && MyCh == -200)
                     {
                         labTxt[n].Text = "";
                         continue;
