@@ -781,7 +781,7 @@ namespace Velderia
                     if ((hex ?? "") == "AAAA")
                     {
                         enabled = false;
-                        key = "A" + this.cUnitTm + i.ToString();
+                        key = "Adf" + (i + 1).ToString() + this.cUnitTm;
                         value = Convert.ToDecimal(this.pSettings[key]);
                     }
                     else
@@ -799,7 +799,7 @@ namespace Velderia
                     if ((hex ?? "") == "AAAA")
                     {
                         enabled = false;
-                        key = "R" + this.cUnitTm + i.ToString();
+                        key = "Rdf" + (i + 1).ToString() + this.cUnitTm;
                         value = Convert.ToDecimal(this.pSettings[key]);
                     }
                     else
@@ -840,9 +840,9 @@ namespace Velderia
                     if ((hex ?? "") == "AAAA")
                     {
                         enabled = false;
-                        // The settings keys for RPM are A4/A5 and R4/R5, with no unit letter,
-                        // because RPM does not depend on the unit.
-                        key = "A" + (i + 4).ToString();
+                        // The settings keys for RPM are Adf4/Adf5 and Rdf4/Rdf5, with no unit
+                        // letter, because RPM does not depend on the unit.
+                        key = "Adf" + (i + 4).ToString();
                         value = Convert.ToDecimal(this.pSettings[key]);
                     }
                     else
@@ -857,7 +857,7 @@ namespace Velderia
                     if ((hex ?? "") == "AAAA")
                     {
                         enabled = false;
-                        key = "R" + (i + 4).ToString();
+                        key = "Rdf" + (i + 4).ToString();
                         value = Convert.ToDecimal(this.pSettings[key]);
                     }
                     else
@@ -889,7 +889,7 @@ namespace Velderia
                 if ((hex ?? "") == "AAAA")
                 {
                     enabled = false;
-                    key = "A" + this.cUnitTm + "3";
+                    key = "Adf6" + this.cUnitTm;
                     value = Convert.ToDecimal(this.pSettings[key]);
                 }
                 else
@@ -903,7 +903,7 @@ namespace Velderia
                 if ((hex ?? "") == "AAAA")
                 {
                     enabled = false;
-                    key = "R" + this.cUnitTm + "3";
+                    key = "Rdf6" + this.cUnitTm;
                     value = Convert.ToDecimal(this.pSettings[key]);
                 }
                 else
@@ -1418,6 +1418,7 @@ namespace Velderia
                         low = "7A";
                         break;
                 }
+                if (ClsSys.cFirmware == "1e" || ClsSys.cFirmware == "23") { high = this.cHx[18]; low = this.cHx[19]; }
                 this.cSdHx[18] = high;
                 this.cSdHx[19] = low;
             }
@@ -1653,11 +1654,11 @@ namespace Velderia
                 this.CbBxFlow.Text = iniFile["FlowMeter"]["FlowMeter"].ToString();
                 this.CbBxNozle.Text = iniFile["FlowMeter"]["NozzleID"].ToString();
                 int pumpIndex = Convert.ToInt32(iniFile["Pump"]["Index"].ToString());
-                // An index outside 0 to 9 selects index 9.
-                if (pumpIndex >= 0 && pumpIndex <= 9)
+                // An index outside the list selects its last entry.
+                if (pumpIndex >= 0 && pumpIndex < this.CbBxPmp.Items.Count)
                     this.CbBxPmp.SelectedIndex = pumpIndex;
                 else
-                    this.CbBxPmp.SelectedIndex = 9;
+                    this.CbBxPmp.SelectedIndex = this.CbBxPmp.Items.Count - 1;
                 MessageBox.Show(" The operation completed successfully.", "Import Settings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception ex)
