@@ -4,8 +4,11 @@
 // handlers run as they would on Windows (also inside ClsSys.CDelay's DoEvents loop).
 // Members that Mono leaves throwing NotImplementedException are patched (Harmony) to do nothing:
 // SerialPort's DiscardNull and ReceivedBytesThreshold setters (the forms set the defaults, false
-// and 1, which is what this pump raises the event on).
+// and 1, which is what this pump raises the event on). Mono's settings Save also writes every
+// setting still at its default as empty, so a string comes back "" after a restart; before each
+// Save the values are set to themselves, which makes Mono write them out.
 using System;
+using System.Configuration;
 using System.IO.Ports;
 using System.Reflection;
 using System.Windows.Forms;
@@ -28,6 +31,8 @@ namespace Velderia.Stubs
                 typeof(SerialPort).GetProperty("DiscardNull").GetSetMethod(),
                 typeof(SerialPort).GetProperty("ReceivedBytesThreshold").GetSetMethod() })
                 harmony.Patch(m, prefix: skip);
+            harmony.Patch(typeof(ApplicationSettingsBase).GetMethod("Save"),
+                prefix: new HarmonyLib.HarmonyMethod(typeof(ClsMono).GetMethod("MsKeepDefaults", BindingFlags.NonPublic | BindingFlags.Static)));
             timer = new Timer { Interval = 20 };
             timer.Tick += (s, e) => MsPump();
             timer.Start();
@@ -36,6 +41,12 @@ namespace Velderia.Stubs
         static bool MfSkip()
         {
             return false;
+        }
+
+        static void MsKeepDefaults(ApplicationSettingsBase __instance)
+        {
+            foreach (SettingsProperty p in __instance.Properties)
+                __instance[p.Name] = __instance[p.Name];
         }
 
         static void MsPump()
