@@ -126,6 +126,7 @@ namespace Velderia
                             case "28":
                             case "32":
                             case "df":
+                            case "46":
                                 lines = "Date,Time,LIQ(C),AR,CH1(C),AR,CH2(C),AR,Fan(RPM),AR,Pump(RPM),AR,Flow(LPM),AR,Level,AR";
                                 break;
                             case "3c":

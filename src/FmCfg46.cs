@@ -634,7 +634,7 @@ namespace Velderia
 
         /// <summary>
         /// Pump RPM thresholds are raw integers, for example "05DC" = 1500. When off, the last
-        /// value kept in settings A5 or R5 is shown.
+        /// value kept in settings Adf5 or Rdf5 is shown.
         /// </summary>
         private void MsSetFPAmRy()
         {
@@ -647,7 +647,7 @@ namespace Velderia
                 if(hx1 == "AAAA")
                 {
                     ch = false;
-                    dec = Convert.ToDecimal(pSettings["A5"]);
+                    dec = Convert.ToDecimal(pSettings["Adf5"]);
                 }
                 else
                 {
@@ -660,7 +660,7 @@ namespace Velderia
                 if(hx1 == "AAAA")
                 {
                     ch = false;
-                    dec = Convert.ToDecimal(pSettings["R5"]);
+                    dec = Convert.ToDecimal(pSettings["Rdf5"]);
                 }
                 else
                 {
@@ -678,7 +678,7 @@ namespace Velderia
 
         /// <summary>
         /// Flow thresholds are encoded as value×10, for example "000F" = 15 gives 1.5. When off,
-        /// the stored value is read from the key "A"/"R" plus the unit letter plus "3", so Celsius
+        /// the stored value is read from the key "Adf6"/"Rdf6" plus the unit letter, so Celsius
         /// and Fahrenheit values are kept apart.
         /// </summary>
         private void MsSetFMAmRy()
@@ -693,7 +693,7 @@ namespace Velderia
                 if(hx1 == "AAAA")
                 {
                     ch = false;
-                    hx2 = "A" + cUnitTm + "3";
+                    hx2 = "Adf6" + cUnitTm;
                     dec = Convert.ToDecimal(pSettings[hx2]);
                 }
                 else
@@ -707,7 +707,7 @@ namespace Velderia
                 if(hx1 == "AAAA")
                 {
                     ch = false;
-                    hx2 = "R" + cUnitTm + "3";
+                    hx2 = "Rdf6" + cUnitTm;
                     dec = Convert.ToDecimal(pSettings[hx2]);
                 }
                 else
@@ -1215,14 +1215,14 @@ namespace Velderia
                 CbBxFlow.Text = ifPrg["FlowMeter"]["FlowMeter"].ToString();
                 CbBxNozle.Text = ifPrg["FlowMeter"]["NozzleID"].ToString();
                 iRslt = Convert.ToInt32(ifPrg["Pump"]["Index"].ToString());
-                // Indices 0–9 are used as read. Any other number selects index 9.
-                if(iRslt >= 0 && iRslt <= 9)
+                // Indices 0–10 are used as read. Any other number selects index 10.
+                if(iRslt >= 0 && iRslt <= 10)
                 {
                     CbBxPmp.SelectedIndex = iRslt;
                 }
                 else
                 {
-                    CbBxPmp.SelectedIndex = 9;
+                    CbBxPmp.SelectedIndex = 10;
                 }
                 cMsg = " The operation completed successfully.";
                 MessageBox.Show(cMsg, "Import Settings", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -200,11 +200,8 @@ namespace Velderia
                 if (ActTimeSendData) { return; }
                 ActTimeSendData = true;
                 MsSendReceiveHex();
-                // A Disconnect handled inside the poll's wait has closed the port; it must not
-                // be undone here.
-                if (ClsReceive.ActOn && SPort.IsOpen)
+                if (ClsReceive.ActOn)
                 {
-                    ClsSerial.ActConn = true;
                     ClsSerial.ErrSendCnt = 0;
                 }
                 else

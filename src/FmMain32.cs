@@ -266,7 +266,6 @@ namespace Velderia
 
                 if (ClsReceive.ActOn)
                 {
-                    ClsSerial.ActConn = true;
                     ClsSerial.ErrSendCnt = 0;   // error count
                 }
                 else

@@ -416,11 +416,9 @@ namespace Velderia
                 // again.
                 if (!ClsSerial.ActConn) return;
                 MsSendReceiveHex();    // Send/Receive
-                if (!ClsSerial.ActConn) return;  // Disconnected during the 500 ms wait.
 
                 if (ClsReceive.ActOn)
                 {
-                    ClsSerial.ActConn = true;        // communication receive
                     ClsSerial.ErrSendCnt = 0;        // error counter initialization
                 }
                 else

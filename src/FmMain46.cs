@@ -405,7 +405,6 @@ namespace Velderia
         // ErrSendCnt counts consecutive failed polls; any good reply resets it to 0.
         if (ClsReceive.ActOn)
         {
-          ClsSerial.ActConn = true;
           ClsSerial.ErrSendCnt = 0;
         }
         else { ClsSerial.ErrSendCnt += 1; }
@@ -975,13 +974,14 @@ namespace Velderia
           if (labMessage.ForeColor != Color.Red)
             labMessage.ForeColor = Color.Red;
 
-          // Shows the first message that differs from the current text, so when several errors are
-          // active the label rotates through them on successive ticks. Empty slots take part in
-          // the rotation as well.
-          for(int i=0; i<3; i++) {
-            if (labMessage.Text != szMsg[i].ToString())
+          // Shows the first message after the current one that differs from the current text, so
+          // when several errors are active the label rotates through them on successive ticks.
+          // Empty slots take part in the rotation as well.
+          int k = Array.LastIndexOf(szMsg, labMessage.Text);
+          for(int i=1; i<=3; i++) {
+            if (labMessage.Text != szMsg[(k+i)%3].ToString())
             {
-              labMessage.Text = szMsg[i].ToString();
+              labMessage.Text = szMsg[(k+i)%3].ToString();
               break;
             }
           }//for

@@ -391,7 +391,6 @@ namespace Velderia
                 MsSendReceiveHex();
                 if (ClsReceive.ActOn == true)
                 {
-                    ClsSerial.ActConn = true;
                     ClsSerial.ErrSendCnt = 0;
                 }
                 else
