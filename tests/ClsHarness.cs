@@ -82,6 +82,60 @@ namespace Velderia.Tests
         }
 
         /// <summary>
+        /// Opens the program (main window shown) and waits for the first reading in Cur1.
+        /// </summary>
+        public static T MfMain<T>() where T : Form
+        {
+            Velderia.Properties.Settings.Default.StartOpen = true;
+            T m = Open<T>();
+            Assert.True(Until(() => MfText(m, "Cur1") != "", 10000), "no reading");
+            return m;
+        }
+
+        /// <summary>
+        /// Opens the settings dialog with the main window's Settings button and waits until it is
+        /// connected (Apply enabled).
+        /// </summary>
+        public static T MfCfg<T>(Form m) where T : Form
+        {
+            MsClick(m, "BtnSetup_Click");
+            T c = Find<T>();
+            Assert.True(c != null, string.Join(" | ", Messages));
+            Assert.True(Until(() => Get<Button>(c, "BtnApply").Enabled, 5000));
+            return c;
+        }
+
+        public static string MfText(object f, string name)
+        {
+            return Get<Control>(f, name).Text;
+        }
+
+        public static System.Drawing.Color MfColor(object f, string name)
+        {
+            return Get<Control>(f, name).ForeColor;
+        }
+
+        public static void MsClick(object f, string handler)
+        {
+            Call(f, handler, null, EventArgs.Empty);
+        }
+
+        public static NumericUpDown MfNum(object c, string name)
+        {
+            return Get<NumericUpDown>(c, name);
+        }
+
+        /// <summary>
+        /// A new empty folder under the temp folder.
+        /// </summary>
+        public static string MfTempDir()
+        {
+            string d = Path.Combine(Path.GetTempPath(), "velderia-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(d);
+            return d;
+        }
+
+        /// <summary>
         /// Pumps messages until cond holds or ms pass.
         /// </summary>
         public static bool Until(Func<bool> cond, int ms)

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using Velderia;
 using Xunit;
+using static Velderia.Tests.ClsHarness;
 
 namespace Velderia.Tests
 {
@@ -14,56 +15,13 @@ namespace Velderia.Tests
     {
         static Velderia.Properties.Settings pSettings = Velderia.Properties.Settings.Default;
 
-        static FmMain32 MfMain()
-        {
-            FmMain32 m = ClsHarness.Open<FmMain32>();
-            Assert.True(ClsHarness.Until(() => MfText(m, "Cur1") != "", 10000), "no reading");
-            return m;
-        }
-
-        static FmCfg32 MfCfg(FmMain32 m)
-        {
-            MsClick(m, "BtnSetup_Click");
-            FmCfg32 c = ClsHarness.Find<FmCfg32>();
-            Assert.NotNull(c);
-            Assert.True(ClsHarness.Until(() => ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-            return c;
-        }
-
-        static string MfText(object f, string name)
-        {
-            return ClsHarness.Get<Control>(f, name).Text;
-        }
-
-        static Color MfColor(object f, string name)
-        {
-            return ClsHarness.Get<Control>(f, name).ForeColor;
-        }
-
-        static void MsClick(object f, string handler)
-        {
-            ClsHarness.Call(f, handler, null, EventArgs.Empty);
-        }
-
-        static NumericUpDown MfNum(FmCfg32 c, string name)
-        {
-            return ClsHarness.Get<NumericUpDown>(c, name);
-        }
-
-        static string MfTempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "fm32-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            return d;
-        }
-
         // Job 1
         [Fact]
         public void MonitoringShowsReadingsTurnsRedPastThresholdsAndReconnects()
         {
             using (ClsHarness h = new ClsHarness("/dev/ttyUSB0", "32", "liq=45.0", "fan=400"))
             {
-                FmMain32 m = MfMain();
+                FmMain32 m = MfMain<FmMain32>();
                 Assert.Equal("45.0 °C", MfText(m, "Cur1"));
                 Assert.Equal("40 °C", MfText(m, "TxtAl1"));
                 Assert.Equal(Color.Red, MfColor(m, "TxtAl1"));
@@ -100,7 +58,7 @@ namespace Velderia.Tests
                 bool chart = pSettings.Chart;
                 try
                 {
-                    FmMain32 m = MfMain();
+                    FmMain32 m = MfMain<FmMain32>();
                     MsClick(m, "Nam2_Click");
                     Assert.Equal((chart ? Convert.ToChar(9656).ToString() : "") + "CH1", MfText(m, "Nam2"));
                     Assert.Equal("LIQ", MfText(m, "Nam1"));
@@ -142,7 +100,7 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("/dev/ttyUSB0", "32", "liq=45.0"))
                 {
-                    MfMain();
+                    MfMain<FmMain32>();
                     string csv = Path.Combine(dir, "T32_" + DateTime.Now.ToString("yyMMdd") + ".csv");
                     Assert.True(ClsHarness.Until(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 2, 8000),
                         string.Join(" ", Directory.GetFiles(dir)));
@@ -166,7 +124,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("32"))
             {
-                FmMain32 m = MfMain();
+                FmMain32 m = MfMain<FmMain32>();
                 bool top = pSettings.AlwayTop, taskbar = pSettings.Minimize, open = pSettings.StartOpen;
                 try
                 {
@@ -211,8 +169,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("32"))
             {
-                FmMain32 m = MfMain();
-                FmCfg32 c = MfCfg(m);
+                FmMain32 m = MfMain<FmMain32>();
+                FmCfg32 c = MfCfg<FmCfg32>(m);
                 Assert.False(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
 
                 ClsHarness.Answers.Enqueue("Yes");
@@ -247,8 +205,8 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("32"))
                 {
-                    FmMain32 m = MfMain();
-                    FmCfg32 c = MfCfg(m);
+                    FmMain32 m = MfMain<FmMain32>();
+                    FmCfg32 c = MfCfg<FmCfg32>(m);
                     ClsHarness.Get<TextBox>(c, "TxBoxFolder").Text = dir;
                     ClsHarness.Get<TextBox>(c, "TxBoxName").Text = "L32_";
                     MfNum(c, "NBxLogs").Value = 1;
@@ -279,8 +237,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("32"))
             {
-                FmMain32 m = MfMain();
-                FmCfg32 c = MfCfg(m);
+                FmMain32 m = MfMain<FmMain32>();
+                FmCfg32 c = MfCfg<FmCfg32>(m);
                 Assert.Equal(40, MfNum(c, "NrUpDnA1").Value);
                 MfNum(c, "NrUpDnA1").Value = 50;
                 ClsHarness.Get<CheckBox>(c, "CkBxR1").Checked = false;
@@ -311,8 +269,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("32"))
             {
-                FmMain32 m = MfMain();
-                FmCfg32 c = MfCfg(m);
+                FmMain32 m = MfMain<FmMain32>();
+                FmCfg32 c = MfCfg<FmCfg32>(m);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
                 Assert.Equal(104, MfNum(c, "NrUpDnA1").Value);
                 Assert.Equal(113, MfNum(c, "NrUpDnA2").Value);
@@ -337,7 +295,7 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("32"))
                 {
-                    FmCfg32 c = MfCfg(MfMain());
+                    FmCfg32 c = MfCfg<FmCfg32>(MfMain<FmMain32>());
                     string ini = Path.Combine(dir, "fm32.ini");
                     ClsHarness.Call(c, "ExportSettings", ini, "fm32.ini");
                     string text = File.ReadAllText(ini);
@@ -367,15 +325,15 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", "32", "al1=52", "al4=2500", "ry6=0.8"))
             {
-                FmMain32 m = MfMain();
-                FmCfg32 c = MfCfg(m);
+                FmMain32 m = MfMain<FmMain32>();
+                FmCfg32 c = MfCfg<FmCfg32>(m);
                 foreach (string k in new[] { "CkBxA1", "CkBxA4", "CkBxR6" })
                     ClsHarness.Get<CheckBox>(c, k).Checked = false;
                 MsClick(c, "BtnApply_Click");
                 Assert.True(ClsHarness.Until(() => MfText(m, "TxtAl1") == "" && MfText(m, "TxtRe6") == "", 5000));
                 MsClick(c, "BtnEnd_Click");
 
-                c = MfCfg(m);
+                c = MfCfg<FmCfg32>(m);
                 Assert.Empty(ClsHarness.Messages);
                 Assert.False(ClsHarness.Get<CheckBox>(c, "CkBxA1").Checked);
                 Assert.Equal(52, MfNum(c, "NrUpDnA1").Value);
@@ -391,12 +349,12 @@ namespace Velderia.Tests
             using (new ClsHarness("/dev/ttyUSB0", "32", "fanset=0x0159"))
             {
                 pSettings.FanCH1C = 40;
-                FmMain32 m = MfMain();
+                FmMain32 m = MfMain<FmMain32>();
                 Assert.Equal("LIQ TEMP 45°C", MfText(m, "labFanSet"));
                 Assert.Equal("Auto", MfText(m, "labFan"));
                 Assert.Equal(45, pSettings.FanLIQC);
 
-                FmCfg32 c = MfCfg(m);
+                FmCfg32 c = MfCfg<FmCfg32>(m);
                 Assert.Equal(1, ClsHarness.Get<ComboBox>(c, "CbBxFan").SelectedIndex);
                 Assert.Equal(45, MfNum(c, "NrPWUpDn").Value);
                 ClsHarness.Get<ComboBox>(c, "CbBxFan").SelectedIndex = 2;
@@ -411,7 +369,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", "32", "liq=over", "ch1=open", "ch2=short", "flow=1.0", "level=2", "lvset=2"))
             {
-                FmMain32 m = MfMain();
+                FmMain32 m = MfMain<FmMain32>();
                 Assert.Equal("Over range", MfText(m, "Cur1"));
                 Assert.Equal("Disconnected", MfText(m, "Cur2"));
                 Assert.Equal("Sensor short", MfText(m, "Cur3"));

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using Velderia;
 using Xunit;
+using static Velderia.Tests.ClsHarness;
 
 namespace Velderia.Tests
 {
@@ -14,56 +15,13 @@ namespace Velderia.Tests
     {
         static Velderia.Properties.Settings pSettings = Velderia.Properties.Settings.Default;
 
-        static FmMain3c MfMain()
-        {
-            FmMain3c m = ClsHarness.Open<FmMain3c>();
-            Assert.True(ClsHarness.Until(() => MfText(m, "Cur1") != "", 10000), "no reading");
-            return m;
-        }
-
-        static FmCfg3c MfCfg(FmMain3c m)
-        {
-            MsClick(m, "BtnSetup_Click");
-            FmCfg3c c = ClsHarness.Find<FmCfg3c>();
-            Assert.NotNull(c);
-            Assert.True(ClsHarness.Until(() => ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-            return c;
-        }
-
-        static string MfText(object f, string name)
-        {
-            return ClsHarness.Get<Control>(f, name).Text;
-        }
-
-        static Color MfColor(object f, string name)
-        {
-            return ClsHarness.Get<Control>(f, name).ForeColor;
-        }
-
-        static void MsClick(object f, string handler)
-        {
-            ClsHarness.Call(f, handler, null, EventArgs.Empty);
-        }
-
-        static NumericUpDown MfNum(FmCfg3c c, string name)
-        {
-            return ClsHarness.Get<NumericUpDown>(c, name);
-        }
-
-        static string MfTempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "fm3c-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            return d;
-        }
-
         // Job 1
         [Fact]
         public void MonitoringShowsReadingsTurnsRedPastThresholdsAndReconnects()
         {
             using (ClsHarness h = new ClsHarness("/dev/ttyUSB0", "3c", "liq=41.0", "fan=400", "level=2"))
             {
-                FmMain3c m = MfMain();
+                FmMain3c m = MfMain<FmMain3c>();
                 Assert.Equal("41.0 °C", MfText(m, "Cur1"));
                 Assert.Equal("±5", MfText(m, "TxtAl1"));
                 Assert.Equal(Color.Red, MfColor(m, "TxtAl1"));
@@ -105,7 +63,7 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("3c"))
                 {
-                    FmMain3c m = MfMain();
+                    FmMain3c m = MfMain<FmMain3c>();
                     MsClick(m, "Nam2_Click");
                     Assert.Equal("▸EXT", MfText(m, "Nam2"));
                     Assert.Equal("LIQ", MfText(m, "Nam1"));
@@ -145,7 +103,7 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("/dev/ttyUSB0", "3c", "liq=41.0", "fan=400", "level=2"))
                 {
-                    FmMain3c m = MfMain();
+                    FmMain3c m = MfMain<FmMain3c>();
                     string csv = Path.Combine(dir, "T3c_" + DateTime.Now.ToString("yyMMdd") + ".csv");
                     Assert.True(ClsHarness.Until(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 2, 8000));
                     string[] lines = File.ReadAllLines(csv);
@@ -169,7 +127,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("3c"))
             {
-                FmMain3c m = MfMain();
+                FmMain3c m = MfMain<FmMain3c>();
                 bool top = pSettings.AlwayTop, taskbar = pSettings.Minimize, open = pSettings.StartOpen;
                 try
                 {
@@ -217,8 +175,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("3c"))
             {
-                FmMain3c m = MfMain();
-                FmCfg3c c = MfCfg(m);
+                FmMain3c m = MfMain<FmMain3c>();
+                FmCfg3c c = MfCfg<FmCfg3c>(m);
                 Assert.False(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
 
                 ClsHarness.Answers.Enqueue("Yes");
@@ -256,8 +214,8 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("3c"))
                 {
-                    FmMain3c m = MfMain();
-                    FmCfg3c c = MfCfg(m);
+                    FmMain3c m = MfMain<FmMain3c>();
+                    FmCfg3c c = MfCfg<FmCfg3c>(m);
                     ClsHarness.Get<TextBox>(c, "TxBoxFolder").Text = dir;
                     ClsHarness.Get<TextBox>(c, "TxBoxName").Text = "L3c_";
                     MfNum(c, "NBxLogs").Value = 1;
@@ -288,8 +246,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("3c"))
             {
-                FmMain3c m = MfMain();
-                FmCfg3c c = MfCfg(m);
+                FmMain3c m = MfMain<FmMain3c>();
+                FmCfg3c c = MfCfg<FmCfg3c>(m);
                 Assert.Equal(5, MfNum(c, "NrUpDnA1").Value);
                 ClsHarness.Get<ComboBox>(c, "CbBxFan").SelectedIndex = 1;
                 MfNum(c, "NrPWUpDn").Value = 40;
@@ -319,8 +277,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("3c"))
             {
-                FmMain3c m = MfMain();
-                FmCfg3c c = MfCfg(m);
+                FmMain3c m = MfMain<FmMain3c>();
+                FmCfg3c c = MfCfg<FmCfg3c>(m);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
                 Assert.Equal(95, MfNum(c, "NrPWUpDn").Value);
                 Assert.Equal(9, MfNum(c, "NrUpDnA1").Value);
@@ -347,7 +305,7 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("3c"))
                 {
-                    FmCfg3c c = MfCfg(MfMain());
+                    FmCfg3c c = MfCfg<FmCfg3c>(MfMain<FmMain3c>());
                     string ini = Path.Combine(dir, "fm3c.ini");
                     ClsHarness.Call(c, "ExportSettings", ini, "fm3c.ini");
                     string text = File.ReadAllText(ini);
@@ -392,7 +350,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("3c"))
             {
-                FmCfg3c c = MfCfg(MfMain());
+                FmCfg3c c = MfCfg<FmCfg3c>(MfMain<FmMain3c>());
                 ClsHarness.Get<ComboBox>(c, "CbBxFan").SelectedIndex = 2;
                 MfNum(c, "NrPWUpDn").Value = 35;
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
@@ -410,7 +368,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("3c"))
             {
-                FmMain3c m = MfMain();
+                FmMain3c m = MfMain<FmMain3c>();
                 Assert.Equal("Low Level!", ClsHarness.Call(m, "MfKSMLevel", "02", "02"));
                 Assert.Equal(Color.Red, MfColor(m, "Cur8"));
                 Assert.Equal(Color.CornflowerBlue, MfColor(m, "Cur7"));

@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using Velderia;
 using Xunit;
+using static Velderia.Tests.ClsHarness;
 
 namespace Velderia.Tests
 {
@@ -14,44 +15,6 @@ namespace Velderia.Tests
     {
         static Velderia.Properties.Settings pSettings = Velderia.Properties.Settings.Default;
 
-        static FmMain46 MfMain()
-        {
-            FmMain46 m = ClsHarness.Open<FmMain46>();
-            Assert.True(ClsHarness.Until(() => MfText(m, "Cur1") != "", 10000), "no reading");
-            return m;
-        }
-
-        static FmCfg46 MfCfg(FmMain46 m)
-        {
-            ClsHarness.Call(m, "BtnSetup_Click", null, EventArgs.Empty);
-            FmCfg46 c = ClsHarness.Find<FmCfg46>();
-            Assert.True(c != null, string.Join(" | ", ClsHarness.Messages));
-            Assert.True(ClsHarness.Until(() => ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-            return c;
-        }
-
-        static string MfText(object f, string name)
-        {
-            return ClsHarness.Get<Control>(f, name).Text;
-        }
-
-        static Color MfColor(object f, string name)
-        {
-            return ClsHarness.Get<Control>(f, name).ForeColor;
-        }
-
-        static void MsClick(object f, string handler)
-        {
-            ClsHarness.Call(f, handler, null, EventArgs.Empty);
-        }
-
-        static string MfTempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "fm46-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            return d;
-        }
-
         // Job 1: over the thresholds (LIQ 31 >= 25+5, CH1 46 > 45, pump 900 < 1000, flow 1.0 <=
         // 1.0, level low), a fault byte, then the unit stops and answers again.
         [Fact]
@@ -59,7 +22,7 @@ namespace Velderia.Tests
         {
             using (ClsHarness h = new ClsHarness("/dev/ttyUSB0", "46", "liq=31.0", "ch1=46.0", "pump=900", "flow=1.0", "level=2", "fault2=3"))
             {
-                FmMain46 m = MfMain();
+                FmMain46 m = MfMain<FmMain46>();
                 Assert.Equal("31.0 °C", MfText(m, "Cur1"));
                 Assert.Equal("25.0 °C", MfText(m, "labFanSet"));
                 Assert.Equal("5 °C", MfText(m, "TxtAl1"));
@@ -99,7 +62,7 @@ namespace Velderia.Tests
             pSettings.Chart = true;
             using (new ClsHarness("46"))
             {
-                FmMain46 m = MfMain();
+                FmMain46 m = MfMain<FmMain46>();
                 MsClick(m, "Nam3_Click");
                 Assert.Equal("▸CH2", MfText(m, "Nam3"));
                 Assert.Equal("LIQ", MfText(m, "Nam1"));
@@ -130,7 +93,7 @@ namespace Velderia.Tests
             {
                 using (ClsHarness h = new ClsHarness("/dev/ttyUSB0", "46", "liq=19.0", "ch2=short"))
                 {
-                    FmMain46 m = MfMain();
+                    FmMain46 m = MfMain<FmMain46>();
                     string csv = Path.Combine(dir, "t46" + DateTime.Now.ToString("yyMMdd") + ".csv");
                     Assert.True(ClsHarness.Until(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 2, 6000), "csv");
                     string[] lines = File.ReadAllLines(csv);
@@ -157,7 +120,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("46"))
             {
-                FmMain46 m = MfMain();
+                FmMain46 m = MfMain<FmMain46>();
                 MouseEventArgs dbl = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0);
                 ClsHarness.Call(m, "TrayIcon_MouseDoubleClick", null, dbl);
                 Assert.False(m.Visible);
@@ -195,8 +158,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("46"))
             {
-                FmMain46 m = MfMain();
-                FmCfg46 c = MfCfg(m);
+                FmMain46 m = MfMain<FmMain46>();
+                FmCfg46 c = MfCfg<FmCfg46>(m);
                 Assert.False(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
 
                 ClsHarness.Answers.Enqueue("Yes");
@@ -229,8 +192,8 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("46"))
                 {
-                    FmMain46 m = MfMain();
-                    FmCfg46 c = MfCfg(m);
+                    FmMain46 m = MfMain<FmMain46>();
+                    FmCfg46 c = MfCfg<FmCfg46>(m);
                     TextBox folder = ClsHarness.Get<TextBox>(c, "TxBoxFolder");
                     folder.Text = "/proc/";
                     ClsHarness.Answers.Enqueue("OK");
@@ -270,8 +233,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("46"))
             {
-                FmMain46 m = MfMain();
-                FmCfg46 c = MfCfg(m);
+                FmMain46 m = MfMain<FmMain46>();
+                FmCfg46 c = MfCfg<FmCfg46>(m);
                 ClsHarness.Get<NumericUpDown>(c, "NrPWUpDn").Value = 22.5m;
                 ClsHarness.Get<NumericUpDown>(c, "NrUpDnA1").Value = 2;
                 ClsHarness.Get<CheckBox>(c, "CkBxA3").Checked = true;
@@ -303,8 +266,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("46"))
             {
-                FmMain46 m = MfMain();
-                FmCfg46 c = MfCfg(m);
+                FmMain46 m = MfMain<FmMain46>();
+                FmCfg46 c = MfCfg<FmCfg46>(m);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
                 Assert.Equal(9m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA1").Value);
                 Assert.Equal(113m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA2").Value);
@@ -331,8 +294,8 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("/dev/ttyUSB0", "46", "pmp=10"))
                 {
-                    FmMain46 m = MfMain();
-                    FmCfg46 c = MfCfg(m);
+                    FmMain46 m = MfMain<FmMain46>();
+                    FmCfg46 c = MfCfg<FmCfg46>(m);
                     string ini = Path.Combine(dir, "46.ini");
                     Assert.Equal("Lv 10", MfText(c, "CbBxPmp"));
                     ClsHarness.Get<NumericUpDown>(c, "NrUpDnR2").Value = 61;
@@ -365,7 +328,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", "46", liq))
             {
-                FmMain46 m = MfMain();
+                FmMain46 m = MfMain<FmMain46>();
                 Assert.Equal(red, MfColor(m, "TxtAl1") == Color.Red);
                 Assert.Equal(red, MfColor(m, "Cur1") == Color.Red);
             }
@@ -377,7 +340,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", "46", "fault1=1", "fault3=1"))
             {
-                FmMain46 m = MfMain();
+                FmMain46 m = MfMain<FmMain46>();
                 Assert.True(ClsHarness.Until(() => MfText(m, "labMessage") == "LIQ-CON: S-O", 4000));
                 Assert.True(ClsHarness.Until(() => MfText(m, "labMessage") == "PUMP-IN: 0 RPM", 4000));
                 Assert.Equal(Color.Red, MfColor(m, "labMessage"));
@@ -391,12 +354,12 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", "46", "al5=off", "ry5=off", "al6=off", "ry6=off"))
             {
-                FmMain46 m = MfMain();
+                FmMain46 m = MfMain<FmMain46>();
                 pSettings["Adf5"] = "1500";
                 pSettings["Rdf5"] = "700";
                 pSettings["Adf6C"] = "2.5";
                 pSettings["Rdf6C"] = "1.5";
-                FmCfg46 c = MfCfg(m);
+                FmCfg46 c = MfCfg<FmCfg46>(m);
                 Assert.Empty(ClsHarness.Messages);
                 Assert.False(ClsHarness.Get<CheckBox>(c, "CkBxA5").Checked);
                 Assert.Equal(1500m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA5").Value);

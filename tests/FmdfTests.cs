@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using Velderia;
 using Xunit;
+using static Velderia.Tests.ClsHarness;
 
 namespace Velderia.Tests
 {
@@ -14,52 +15,13 @@ namespace Velderia.Tests
     {
         static Velderia.Properties.Settings pSettings = Velderia.Properties.Settings.Default;
 
-        static FmMaindf MfMain()
-        {
-            pSettings.StartOpen = true;
-            FmMaindf m = ClsHarness.Open<FmMaindf>();
-            Assert.True(ClsHarness.Until(() => MfText(m, "Cur1") != "", 10000), "no reading");
-            return m;
-        }
-
-        static FmCfgdf MfCfg(FmMaindf m)
-        {
-            ClsHarness.Call(m, "BtnSetup_Click", null, EventArgs.Empty);
-            FmCfgdf c = ClsHarness.Find<FmCfgdf>();
-            Assert.NotNull(c);
-            Assert.True(ClsHarness.Until(() => ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-            return c;
-        }
-
-        static string MfText(object f, string name)
-        {
-            return ClsHarness.Get<Control>(f, name).Text;
-        }
-
-        static Color MfColor(object f, string name)
-        {
-            return ClsHarness.Get<Control>(f, name).ForeColor;
-        }
-
-        static void MsClick(object f, string handler)
-        {
-            ClsHarness.Call(f, handler, null, EventArgs.Empty);
-        }
-
-        static string MfTempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "fmdf-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            return d;
-        }
-
         // Job 1
         [Fact]
         public void MonitoringShowsReadingsTurnsRedPastThresholdsAndReconnects()
         {
             using (ClsHarness h = new ClsHarness("/dev/ttyUSB0", "df", "liq=41.0", "fan=400", "flow=0.8"))
             {
-                FmMaindf m = MfMain();
+                FmMaindf m = MfMain<FmMaindf>();
                 Assert.Equal("41.0 °C", MfText(m, "Cur1"));
                 Assert.Equal("40 °C", MfText(m, "TxtAl1"));
                 Assert.Equal(Color.Red, MfColor(m, "TxtAl1"));
@@ -92,7 +54,7 @@ namespace Velderia.Tests
             pSettings.Chart = true;
             using (new ClsHarness("df"))
             {
-                FmMaindf m = MfMain();
+                FmMaindf m = MfMain<FmMaindf>();
                 MsClick(m, "Nam2_Click");
                 Assert.Equal("▸CH1", MfText(m, "Nam2"));
                 Assert.Equal("LIQ", MfText(m, "Nam1"));
@@ -126,7 +88,7 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("/dev/ttyUSB0", "df", "liq=41.0", "ch1=open"))
                 {
-                    FmMaindf m = MfMain();
+                    FmMaindf m = MfMain<FmMaindf>();
                     string csv = Path.Combine(dir, "dft" + DateTime.Now.ToString("yyMMdd") + ".csv");
                     Assert.True(ClsHarness.Until(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 3, 6000), string.Join(" | ", Directory.GetFiles(dir)) + " " + ClsLogs.csvPath + " " + ClsLogs.csvKsmName);
                     string[] lines = File.ReadAllLines(csv);
@@ -150,7 +112,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("df"))
             {
-                FmMaindf m = MfMain();
+                FmMaindf m = MfMain<FmMaindf>();
                 MouseEventArgs dbl = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0);
                 ClsHarness.Call(m, "TrayIcon_MouseDoubleClick", null, dbl);
                 Assert.False(m.Visible);
@@ -191,8 +153,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("df"))
             {
-                FmMaindf m = MfMain();
-                FmCfgdf c = MfCfg(m);
+                FmMaindf m = MfMain<FmMaindf>();
+                FmCfgdf c = MfCfg<FmCfgdf>(m);
                 Assert.False(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
 
                 ClsHarness.Answers.Enqueue("Yes");
@@ -225,8 +187,8 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("/dev/ttyUSB0", "df", "liq=41.0"))
                 {
-                    FmMaindf m = MfMain();
-                    FmCfgdf c = MfCfg(m);
+                    FmMaindf m = MfMain<FmMaindf>();
+                    FmCfgdf c = MfCfg<FmCfgdf>(m);
                     TextBox folder = ClsHarness.Get<TextBox>(c, "TxBoxFolder");
                     folder.Text = "/proc/";
                     ClsHarness.Answers.Enqueue("OK");
@@ -268,8 +230,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", "df", "liq=41.0"))
             {
-                FmMaindf m = MfMain();
-                FmCfgdf c = MfCfg(m);
+                FmMaindf m = MfMain<FmMaindf>();
+                FmCfgdf c = MfCfg<FmCfgdf>(m);
                 ClsHarness.Get<NumericUpDown>(c, "NrUpDnA1").Value = 42;
                 ClsHarness.Get<CheckBox>(c, "CkBxR4").Checked = false;
                 ClsHarness.Get<ComboBox>(c, "CbBxFan").SelectedIndex = 2;
@@ -296,8 +258,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("df"))
             {
-                FmMaindf m = MfMain();
-                FmCfgdf c = MfCfg(m);
+                FmMaindf m = MfMain<FmMaindf>();
+                FmCfgdf c = MfCfg<FmCfgdf>(m);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
                 Assert.Equal(104m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA1").Value);
                 Assert.Equal(113m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnR1").Value);
@@ -322,8 +284,8 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("df"))
                 {
-                    FmMaindf m = MfMain();
-                    FmCfgdf c = MfCfg(m);
+                    FmMaindf m = MfMain<FmMaindf>();
+                    FmCfgdf c = MfCfg<FmCfgdf>(m);
                     string ini = Path.Combine(dir, "df.ini");
                     ClsHarness.Get<NumericUpDown>(c, "NrUpDnA2").Value = 61;
                     ClsHarness.Call(c, "ExportSettings", ini, "df.ini");
@@ -355,8 +317,8 @@ namespace Velderia.Tests
             {
                 using (new ClsHarness("/dev/ttyUSB0", "1e", "pmp=10"))
                 {
-                    FmMaindf m = MfMain();
-                    FmCfgdf c = MfCfg(m);
+                    FmMaindf m = MfMain<FmMaindf>();
+                    FmCfgdf c = MfCfg<FmCfgdf>(m);
                     string ini = Path.Combine(dir, "1e.ini");
                     Assert.Equal("Lv 10", MfText(c, "CbBxPmp"));
                     ClsHarness.Call(c, "ExportSettings", ini, "1e.ini");
@@ -377,8 +339,8 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", "1e", "meter=0x0712"))
             {
-                FmMaindf m = MfMain();
-                FmCfgdf c = MfCfg(m);
+                FmMaindf m = MfMain<FmMaindf>();
+                FmCfgdf c = MfCfg<FmCfgdf>(m);
                 Assert.Equal(1, ClsHarness.Get<ComboBox>(c, "CbBxFlow").Items.Count);
                 Assert.Equal("FM-18", MfText(c, "CbBxFlow"));
                 ClsHarness.Get<ComboBox>(c, "CbBxPmp").SelectedIndex = 3;
@@ -395,12 +357,12 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", "df", "al1=off", "ry4=off", "al6=off"))
             {
-                FmMaindf m = MfMain();
+                FmMaindf m = MfMain<FmMaindf>();
                 Assert.Equal("", MfText(m, "TxtAl1"));
                 pSettings["Adf1C"] = "37";
                 pSettings["Rdf4"] = "800";
                 pSettings["Adf6C"] = "2.5";
-                FmCfgdf c = MfCfg(m);
+                FmCfgdf c = MfCfg<FmCfgdf>(m);
                 Assert.Empty(ClsHarness.Messages);
                 Assert.False(ClsHarness.Get<CheckBox>(c, "CkBxA1").Checked);
                 Assert.Equal(37m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA1").Value);
@@ -417,7 +379,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", "df", "unit=2", "liq=41.0", "al1=104", "ry1=106", "fanset=345"))
             {
-                FmMaindf m = MfMain();
+                FmMaindf m = MfMain<FmMaindf>();
                 Assert.Equal("105.8 °F", MfText(m, "Cur1"));
                 Assert.Equal(Color.Red, MfColor(m, "TxtAl1"));
                 Assert.NotEqual(Color.Red, MfColor(m, "TxtRe1"));
@@ -435,7 +397,7 @@ namespace Velderia.Tests
         {
             using (new ClsHarness("/dev/ttyUSB0", fw, "pmp=0"))
             {
-                FmMaindf m = MfMain();
+                FmMaindf m = MfMain<FmMaindf>();
                 Assert.Equal(shown, MfText(m, "labPmp"));
             }
         }
