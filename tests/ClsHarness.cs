@@ -227,7 +227,7 @@ namespace Velderia.Tests
                 f.Dispose();
             foreach (Process p in procs)
             {
-                try { Process.Start("kill", "-CONT " + p.Id).WaitForExit(); p.Kill(); p.WaitForExit(); } catch { }
+                try { Process.Start("kill", "-CONT " + p.Id).WaitForExit(); Process.Start("kill", p.Id.ToString()).WaitForExit(); p.WaitForExit(); } catch { }
             }
             ClsSerial.ActConn = false;
         }
