@@ -136,6 +136,80 @@ namespace Velderia.Tests
         }
 
         /// <summary>
+        /// Runs body with a new empty folder; the log settings are put back and the folder removed
+        /// afterwards.
+        /// </summary>
+        public static void MsInLogDir(Action<string> body)
+        {
+            Velderia.Properties.Settings s = Velderia.Properties.Settings.Default;
+            string dir = MfTempDir(), path = s.LogPath, name = s.LogName;
+            bool logs = s.Logs;
+            int sec = s.LogSec;
+            try
+            {
+                body(dir);
+            }
+            finally
+            {
+                s.LogPath = path; s.LogName = name; s.Logs = logs; s.LogSec = sec;
+                s.Save();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>
+        /// Log settings of a settings dialog: folder, name prefix, a 1 s interval and logging on,
+        /// saved with its save handler, reach the running log.
+        /// </summary>
+        public static void MsLogSave(Form c, string dir, string name, string save)
+        {
+            Get<TextBox>(c, "TxBoxFolder").Text = dir;
+            Get<TextBox>(c, "TxBoxName").Text = name;
+            MfNum(c, "NBxLogs").Value = 1;
+            Get<CheckBox>(c, "chkLogs").Checked = true;
+            MsClick(c, save);
+            Assert.Equal("The log settings have been updated.", Messages[Messages.Count - 1]);
+            string csv = Path.Combine(dir, name + DateTime.Now.ToString("yyMMdd") + ".csv");
+            Assert.True(Until(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 3, 8000), csv);
+        }
+
+        /// <summary>
+        /// Connect/Disconnect of a settings dialog: Disconnect asks through the exit box and the
+        /// link stays down; with no port listed Connect shows the "Ports" box; with the port it
+        /// connects, the message line clears and Cur1 shows cur1 again; closing the dialog gives the Settings button back.
+        /// </summary>
+        public static void MsDisconnectAndConnect<TMain, TCfg>(string fw, string cur1) where TMain : Form where TCfg : Form
+        {
+            using (new ClsHarness(fw))
+            {
+                TMain m = MfMain<TMain>();
+                TCfg c = MfCfg<TCfg>(m);
+                Assert.False(Get<Button>(m, "BtnSetup").Enabled);
+
+                Answers.Enqueue("Yes");
+                MsClick(c, "BtnClose_Click");
+                Assert.Equal("Disconnect from the unit?", Messages[0]);
+                Assert.True(Until(() => !ClsSerial.ActConn && !Get<Button>(c, "BtnApply").Enabled, 5000));
+                Until(() => false, 3000);
+                Assert.Equal("Connection failed!", MfText(m, "labMessage"));
+                Assert.False(ClsSerial.ActConn);
+
+                ComboBox ports = Get<ComboBox>(c, "CboBx1");
+                ports.Items.Clear();
+                ports.Text = "";
+                Answers.Enqueue("OK");
+                MsClick(c, "BtnOpen_Click");
+                Assert.Equal("No serial port is available.", Messages[1]);
+
+                ports.Text = "/dev/ttyUSB0";
+                MsClick(c, "BtnOpen_Click");
+                Assert.True(Until(() => ClsSerial.ActConn && Get<Button>(c, "BtnApply").Enabled && MfText(m, "labMessage") == "" && MfText(m, "Cur1") == cur1, 5000), MfText(m, "Cur1"));
+                MsClick(c, "BtnEnd_Click");
+                Assert.True(Get<Button>(m, "BtnSetup").Enabled);
+            }
+        }
+
+        /// <summary>
         /// Pumps messages until cond holds or ms pass.
         /// </summary>
         public static bool Until(Func<bool> cond, int ms)

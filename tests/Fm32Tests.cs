@@ -91,13 +91,9 @@ namespace Velderia.Tests
         [Fact]
         public void LoggingWritesTheHeaderThenARowEveryLogSec()
         {
-            string dir = MfTempDir();
-            string path = pSettings.LogPath, name = pSettings.LogName;
-            bool logs = pSettings.Logs;
-            int sec = pSettings.LogSec;
-            pSettings.LogPath = dir; pSettings.LogName = "T32_"; pSettings.Logs = true; pSettings.LogSec = 1;
-            try
+            MsInLogDir(dir =>
             {
+                pSettings.LogPath = dir; pSettings.LogName = "T32_"; pSettings.Logs = true; pSettings.LogSec = 1;
                 using (new ClsHarness("/dev/ttyUSB0", "32", "liq=45.0"))
                 {
                     MfMain<FmMain32>();
@@ -109,13 +105,7 @@ namespace Velderia.Tests
                     Assert.EndsWith(",45.0,A,30.0,,28.5,,1500,,2400,,5.0,,Normal,", lines[1]);
                     Assert.Contains("Open.", File.ReadAllText(Path.Combine(dir, "ksm3.log")));
                 }
-            }
-            finally
-            {
-                pSettings.LogPath = path; pSettings.LogName = name; pSettings.Logs = logs; pSettings.LogSec = sec;
-                pSettings.Save();
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         // Job 4
@@ -167,54 +157,20 @@ namespace Velderia.Tests
         [Fact]
         public void SettingsDisconnectAsksThenConnectComesBackAndNoPortSaysSo()
         {
-            using (new ClsHarness("32"))
-            {
-                FmMain32 m = MfMain<FmMain32>();
-                FmCfg32 c = MfCfg<FmCfg32>(m);
-                Assert.False(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
-
-                ClsHarness.Answers.Enqueue("Yes");
-                MsClick(c, "BtnClose_Click");
-                Assert.Equal("Disconnect from the unit?", ClsHarness.Messages[0]);
-                Assert.True(ClsHarness.Until(() => !ClsSerial.ActConn && !ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-                Assert.Equal("Connection failed!", MfText(m, "labMessage"));
-
-                ComboBox ports = ClsHarness.Get<ComboBox>(c, "CboBx1");
-                ports.Items.Clear();
-                ClsHarness.Answers.Enqueue("OK");
-                MsClick(c, "BtnOpen_Click");
-                Assert.Equal("No serial port is available.", ClsHarness.Messages[1]);
-
-                ports.SelectedItem = "/dev/ttyUSB0";
-                MsClick(c, "BtnOpen_Click");
-                Assert.True(ClsHarness.Until(() => ClsSerial.ActConn && ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-                MsClick(c, "BtnEnd_Click");
-                Assert.True(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
-            }
+            MsDisconnectAndConnect<FmMain32, FmCfg32>("32", "25.0 °C");
         }
 
         // Job 6
         [Fact]
         public void LogSaveAppliesToTheRunningLogAndResetClearsMinMax()
         {
-            string dir = MfTempDir();
-            string path = pSettings.LogPath, name = pSettings.LogName;
-            bool logs = pSettings.Logs;
-            int sec = pSettings.LogSec;
-            try
+            MsInLogDir(dir =>
             {
                 using (new ClsHarness("32"))
                 {
                     FmMain32 m = MfMain<FmMain32>();
                     FmCfg32 c = MfCfg<FmCfg32>(m);
-                    ClsHarness.Get<TextBox>(c, "TxBoxFolder").Text = dir;
-                    ClsHarness.Get<TextBox>(c, "TxBoxName").Text = "L32_";
-                    MfNum(c, "NBxLogs").Value = 1;
-                    ClsHarness.Get<CheckBox>(c, "chkLogs").Checked = true;
-                    MsClick(c, "BtnLogSave_Click");
-                    Assert.Equal("The log settings have been updated.", ClsHarness.Messages[0]);
-                    string csv = Path.Combine(dir, "L32_" + DateTime.Now.ToString("yyMMdd") + ".csv");
-                    Assert.True(ClsHarness.Until(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 3, 8000));
+                    MsLogSave(c, dir, "L32_", "BtnLogSave_Click");
 
                     ClsReceive.arrMax[0] = "99.0";
                     Assert.True(ClsHarness.Until(() => MfText(m, "Max1") == "99.0", 3000));
@@ -222,13 +178,7 @@ namespace Velderia.Tests
                     MsClick(c, "BtnTorlevexReset_Click");
                     Assert.True(ClsHarness.Until(() => MfText(m, "Max1") == "25.0", 3000), MfText(m, "Max1"));
                 }
-            }
-            finally
-            {
-                pSettings.LogPath = path; pSettings.LogName = name; pSettings.Logs = logs; pSettings.LogSec = sec;
-                pSettings.Save();
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         // Job 7

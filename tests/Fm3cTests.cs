@@ -94,13 +94,9 @@ namespace Velderia.Tests
         [Fact]
         public void LoggingWritesTheEightChannelHeaderThenARowEveryLogSec()
         {
-            string dir = MfTempDir();
-            string path = pSettings.LogPath, name = pSettings.LogName;
-            bool logs = pSettings.Logs;
-            int sec = pSettings.LogSec;
-            pSettings.LogPath = dir; pSettings.LogName = "T3c_"; pSettings.Logs = true; pSettings.LogSec = 1;
-            try
+            MsInLogDir(dir =>
             {
+                pSettings.LogPath = dir; pSettings.LogName = "T3c_"; pSettings.Logs = true; pSettings.LogSec = 1;
                 using (new ClsHarness("/dev/ttyUSB0", "3c", "liq=41.0", "fan=400", "level=2"))
                 {
                     FmMain3c m = MfMain<FmMain3c>();
@@ -112,13 +108,7 @@ namespace Velderia.Tests
                     Assert.Contains("Open.", File.ReadAllText(Path.Combine(dir, "ksm3.log")));
                     Assert.NotNull(ClsHarness.Get<PictureBox>(m, "picBxLog").Image);
                 }
-            }
-            finally
-            {
-                pSettings.LogPath = path; pSettings.LogName = name; pSettings.Logs = logs; pSettings.LogSec = sec;
-                pSettings.Save();
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         // Job 4
@@ -173,57 +163,20 @@ namespace Velderia.Tests
         [Fact]
         public void SettingsDisconnectAsksThenConnectComesBackAndNoPortSaysSo()
         {
-            using (new ClsHarness("3c"))
-            {
-                FmMain3c m = MfMain<FmMain3c>();
-                FmCfg3c c = MfCfg<FmCfg3c>(m);
-                Assert.False(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
-
-                ClsHarness.Answers.Enqueue("Yes");
-                MsClick(c, "BtnClose_Click");
-                Assert.Equal("Disconnect from the unit?", ClsHarness.Messages[0]);
-                Assert.True(ClsHarness.Until(() => !ClsSerial.ActConn && !ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-                ClsHarness.Until(() => false, 3000);
-                Assert.Equal("Connection failed!", MfText(m, "labMessage"));
-                Assert.False(ClsSerial.ActConn);
-
-                ComboBox ports = ClsHarness.Get<ComboBox>(c, "CboBx1");
-                ports.Items.Clear();
-                ClsHarness.Answers.Enqueue("OK");
-                MsClick(c, "BtnOpen_Click");
-                Assert.Equal("No serial port is available.", ClsHarness.Messages[1]);
-
-                ports.SelectedItem = "/dev/ttyUSB0";
-                MsClick(c, "BtnOpen_Click");
-                Assert.True(ClsHarness.Until(() => ClsSerial.ActConn && ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-                Assert.True(ClsHarness.Until(() => MfText(m, "Cur1") == "30.0 °C", 5000));
-                MsClick(c, "BtnEnd_Click");
-                Assert.True(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
-            }
+            MsDisconnectAndConnect<FmMain3c, FmCfg3c>("3c", "30.0 °C");
         }
 
         // Job 6
         [Fact]
         public void LogSaveAppliesToTheRunningLogAndResetClearsMinMax()
         {
-            string dir = MfTempDir();
-            string path = pSettings.LogPath, name = pSettings.LogName;
-            bool logs = pSettings.Logs;
-            int sec = pSettings.LogSec;
-            try
+            MsInLogDir(dir =>
             {
                 using (new ClsHarness("3c"))
                 {
                     FmMain3c m = MfMain<FmMain3c>();
                     FmCfg3c c = MfCfg<FmCfg3c>(m);
-                    ClsHarness.Get<TextBox>(c, "TxBoxFolder").Text = dir;
-                    ClsHarness.Get<TextBox>(c, "TxBoxName").Text = "L3c_";
-                    MfNum(c, "NBxLogs").Value = 1;
-                    ClsHarness.Get<CheckBox>(c, "chkLogs").Checked = true;
-                    MsClick(c, "BtnSaveLog_Click");
-                    Assert.Equal("The log settings have been updated.", ClsHarness.Messages[0]);
-                    string csv = Path.Combine(dir, "L3c_" + DateTime.Now.ToString("yyMMdd") + ".csv");
-                    Assert.True(ClsHarness.Until(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 3, 8000));
+                    MsLogSave(c, dir, "L3c_", "BtnSaveLog_Click");
 
                     ClsReceive.arrMax[0] = "99.0";
                     Assert.True(ClsHarness.Until(() => MfText(m, "Max1") == "99.0", 3000));
@@ -231,13 +184,7 @@ namespace Velderia.Tests
                     MsClick(c, "BtnKsmReset_Click");
                     Assert.True(ClsHarness.Until(() => MfText(m, "Max1") == "30.0", 3000), MfText(m, "Max1"));
                 }
-            }
-            finally
-            {
-                pSettings.LogPath = path; pSettings.LogName = name; pSettings.Logs = logs; pSettings.LogSec = sec;
-                pSettings.Save();
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         // Job 7

@@ -83,14 +83,13 @@ namespace Velderia.Tests
         [Fact]
         public void CsvLogStartsWithTheHeaderThenARowEveryLogSec()
         {
-            string dir = MfTempDir();
-            pSettings.LogPath = dir;
-            pSettings.LogName = "t46";
-            pSettings.StartOpen = true;
-            pSettings.LogSec = 1;
-            pSettings.Logs = true;
-            try
+            MsInLogDir(dir =>
             {
+                pSettings.LogPath = dir;
+                pSettings.LogName = "t46";
+                pSettings.StartOpen = true;
+                pSettings.LogSec = 1;
+                pSettings.Logs = true;
                 using (ClsHarness h = new ClsHarness("/dev/ttyUSB0", "46", "liq=19.0", "ch2=short"))
                 {
                     FmMain46 m = MfMain<FmMain46>();
@@ -104,14 +103,7 @@ namespace Velderia.Tests
                     string log = Path.Combine(dir, "ksm3.log");
                     Assert.True(ClsHarness.Until(() => File.Exists(log) && File.ReadAllText(log).Contains("Connecting ..."), 8000), "log " + string.Join("|", Directory.GetFiles(dir)));
                 }
-            }
-            finally
-            {
-                pSettings.Logs = false;
-                pSettings.LogPath = "";
-                pSettings.Save();
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         // Job 4
@@ -156,39 +148,14 @@ namespace Velderia.Tests
         [Fact]
         public void SettingsDisconnectAsksThenConnectAndNoPortShowsThePortsBox()
         {
-            using (new ClsHarness("46"))
-            {
-                FmMain46 m = MfMain<FmMain46>();
-                FmCfg46 c = MfCfg<FmCfg46>(m);
-                Assert.False(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
-
-                ClsHarness.Answers.Enqueue("Yes");
-                MsClick(c, "BtnClose_Click");
-                Assert.Contains("Disconnect from the unit?", ClsHarness.Messages);
-                Assert.True(ClsHarness.Until(() => MfText(m, "labMessage") == "Connection failed!" && !ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000), MfText(m, "labMessage"));
-
-                ComboBox ports = ClsHarness.Get<ComboBox>(c, "CboBx1");
-                ports.Items.Clear();
-                ports.Text = "";
-                ClsHarness.Answers.Enqueue("OK");
-                MsClick(c, "BtnOpen_Click");
-                Assert.Contains("No serial port is available.", ClsHarness.Messages);
-
-                ports.Text = "/dev/ttyUSB0";
-                MsClick(c, "BtnOpen_Click");
-                Assert.True(ClsHarness.Until(() => MfText(m, "Cur1") == "25.0 °C" && ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000), MfText(m, "Cur1") + "|" + MfText(m, "labMessage"));
-
-                MsClick(c, "BtnEnd_Click");
-                Assert.True(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
-            }
+            MsDisconnectAndConnect<FmMain46, FmCfg46>("46", "25.0 °C");
         }
 
         // Job 6
         [Fact]
         public void LogSettingsCheckTheFolderSaveToTheRunningLogAndResetClearsMinMax()
         {
-            string dir = MfTempDir();
-            try
+            MsInLogDir(dir =>
             {
                 using (new ClsHarness("46"))
                 {
@@ -200,15 +167,7 @@ namespace Velderia.Tests
                     MsClick(c, "BtnFolder_Click");
                     Assert.Contains("This folder cannot be used. Choose another folder. ", ClsHarness.Messages);
                     Assert.Equal(ClsFiles.CPath(3) + "\\", folder.Text);
-
-                    folder.Text = dir + "/";
-                    ClsHarness.Get<TextBox>(c, "TxBoxName").Text = "l46";
-                    ClsHarness.Get<NumericUpDown>(c, "NBxLogs").Value = 1;
-                    ClsHarness.Get<CheckBox>(c, "chkLogs").Checked = true;
-                    MsClick(c, "BtnLogSave_Click");
-                    Assert.Contains("The log settings have been updated.", ClsHarness.Messages);
-                    string csv = Path.Combine(dir, "l46" + DateTime.Now.ToString("yyMMdd") + ".csv");
-                    Assert.True(ClsHarness.Until(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 2, 5000));
+                    MsLogSave(c, dir, "l46", "BtnLogSave_Click");
 
                     ClsReceive.arrMax[4] = "9999";
                     Assert.True(ClsHarness.Until(() => MfText(m, "Max5") == "9,999", 3000), MfText(m, "Max5"));
@@ -217,14 +176,7 @@ namespace Velderia.Tests
                     Assert.Equal("", pSettings["MxCh6"].ToString());
                     Assert.True(ClsHarness.Until(() => MfText(m, "Max5") == "2,400", 3000), MfText(m, "Max5"));
                 }
-            }
-            finally
-            {
-                pSettings.Logs = false;
-                pSettings.LogPath = "";
-                pSettings.Save();
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         // Job 7: what Apply sends comes back in the unit's next replies.

@@ -79,13 +79,12 @@ namespace Velderia.Tests
         [Fact]
         public void CsvLogGetsTheHeaderThenARowEveryLogSec()
         {
-            string dir = MfTempDir();
-            pSettings.LogPath = dir;
-            pSettings.LogName = "dft";
-            pSettings.LogSec = 1;
-            pSettings.Logs = true;
-            try
+            MsInLogDir(dir =>
             {
+                pSettings.LogPath = dir;
+                pSettings.LogName = "dft";
+                pSettings.LogSec = 1;
+                pSettings.Logs = true;
                 using (new ClsHarness("/dev/ttyUSB0", "df", "liq=41.0", "ch1=open"))
                 {
                     FmMaindf m = MfMain<FmMaindf>();
@@ -97,13 +96,7 @@ namespace Velderia.Tests
                     Assert.Contains("Open", File.ReadAllText(Path.Combine(dir, "ksm3.log")));
                     Assert.True(ClsHarness.Get<PictureBox>(m, "picBxLog").Visible);
                 }
-            }
-            finally
-            {
-                pSettings.Logs = false;
-                pSettings.Save();
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         // Job 4
@@ -151,39 +144,14 @@ namespace Velderia.Tests
         [Fact]
         public void SettingsDisconnectAsksThenConnectAndNoPortShowsThePortsBox()
         {
-            using (new ClsHarness("df"))
-            {
-                FmMaindf m = MfMain<FmMaindf>();
-                FmCfgdf c = MfCfg<FmCfgdf>(m);
-                Assert.False(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
-
-                ClsHarness.Answers.Enqueue("Yes");
-                MsClick(c, "BtnClose_Click");
-                Assert.Contains("Disconnect from the unit?", ClsHarness.Messages);
-                Assert.True(ClsHarness.Until(() => MfText(m, "labMessage") == "Connection failed!" && !ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-
-                ComboBox ports = ClsHarness.Get<ComboBox>(c, "CboBx1");
-                ports.Items.Clear();
-                ports.Text = "";
-                ClsHarness.Answers.Enqueue("OK");
-                MsClick(c, "BtnOpen_Click");
-                Assert.Contains("No serial port is available.", ClsHarness.Messages);
-
-                ports.Text = "/dev/ttyUSB0";
-                MsClick(c, "BtnOpen_Click");
-                Assert.True(ClsHarness.Until(() => MfText(m, "labMessage") == "" && MfText(m, "Cur1") != "" && ClsHarness.Get<Button>(c, "BtnApply").Enabled, 5000));
-
-                MsClick(c, "BtnEnd_Click");
-                Assert.True(ClsHarness.Get<Button>(m, "BtnSetup").Enabled);
-            }
+            MsDisconnectAndConnect<FmMaindf, FmCfgdf>("df", "25.0 °C");
         }
 
         // Job 6
         [Fact]
         public void LogSettingsCheckTheFolderSaveToTheRunningLogAndResetClearsMinMax()
         {
-            string dir = MfTempDir();
-            try
+            MsInLogDir(dir =>
             {
                 using (new ClsHarness("/dev/ttyUSB0", "df", "liq=41.0"))
                 {
@@ -195,15 +163,7 @@ namespace Velderia.Tests
                     MsClick(c, "BtnFolder_Click");
                     Assert.Contains("This folder cannot be used. Choose another folder. ", ClsHarness.Messages);
                     Assert.Equal(ClsFiles.CPath(3) + "\\", folder.Text);
-
-                    folder.Text = dir + "/";
-                    ClsHarness.Get<TextBox>(c, "TxBoxName").Text = "dflog";
-                    ClsHarness.Get<NumericUpDown>(c, "NBxLogs").Value = 1;
-                    ClsHarness.Get<CheckBox>(c, "chkLogs").Checked = true;
-                    MsClick(c, "BtnLogSave_Click");
-                    Assert.Contains("The log settings have been updated.", ClsHarness.Messages);
-                    string csv = Path.Combine(dir, "dflog" + DateTime.Now.ToString("yyMMdd") + ".csv");
-                    Assert.True(ClsHarness.Until(() => File.Exists(csv) && File.ReadAllLines(csv).Length >= 2, 5000));
+                    MsLogSave(c, dir, "dflog", "BtnLogSave_Click");
 
                     // A higher reading seen earlier, then Reset: the main window shows only what
                     // comes after.
@@ -214,14 +174,7 @@ namespace Velderia.Tests
                     Assert.Equal("", pSettings["MxCh0"].ToString());
                     Assert.True(ClsHarness.Until(() => MfText(m, "Max1") == "41.0", 3000));
                 }
-            }
-            finally
-            {
-                pSettings.Logs = false;
-                pSettings.LogPath = "";
-                pSettings.Save();
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         // Job 7
