@@ -120,6 +120,7 @@ namespace Velderia
                     int formY = Location.Y + this.Height / 2 - Exitfrm.Height / 2;
                     Exitfrm.Location = new System.Drawing.Point(formX, formY);
                     Exitfrm.ShowDialog();
+                    Exitfrm.Dispose();
 
                     // Rescan after the message so that ports plugged in meanwhile can be picked on
                     // the next try.
@@ -163,6 +164,7 @@ namespace Velderia
                     int formY = Location.Y + this.Height / 2 - Exitfrm.Height / 2;
                     Exitfrm.Location = new System.Drawing.Point(formX, formY);
                     Exitfrm.ShowDialog();
+                    Exitfrm.Dispose();
 
                     // MgBxBtnYes is read only after the modal dialog has closed, so it holds the
                     // answer to this "Disconnect" prompt.
@@ -237,8 +239,10 @@ namespace Velderia
                 string sMsg = "Do you want to reset the Min and Max value?    ";
 
                 // The message box is owned by a new TopMost form so that it shows above this
-                // window, which is itself TopMost.
-                DialogResult msgResult = MessageBox.Show((new Form() { TopMost = true }), sMsg, "Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                // window, which is itself TopMost. The owner is disposed once answered.
+                Form fOwner = new Form() { TopMost = true };
+                DialogResult msgResult = MessageBox.Show(fOwner, sMsg, "Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                fOwner.Dispose();
                 if (msgResult == DialogResult.Yes)
                 {
                     string sInput;

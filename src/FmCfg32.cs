@@ -227,6 +227,7 @@ namespace Velderia
 					int Y = this.Location.Y + (this.Height/2 - msgForm.Height/2);
 					msgForm.Location = new System.Drawing.Point(X, Y);
 					msgForm.ShowDialog();
+					msgForm.Dispose();
 
 					MsScanPortSet();
 				}
@@ -265,6 +266,7 @@ namespace Velderia
 					int Y = Location.Y + (Height / 2 - msgForm.Height / 2);
 					msgForm.Location = new System.Drawing.Point(X, Y);
 					msgForm.ShowDialog();
+					msgForm.Dispose();
 
 					if (ClsSys.MgBxBtnYes)
 					{
@@ -457,8 +459,9 @@ namespace Velderia
 						// This runs only when the fan setpoint is a temperature. A percent
 						// setpoint does not change with the unit.
 						fA = Convert.ToSingle(NrPWUpDn.Value) * 1.8f + 32;
-						NrPWUpDn.Minimum = -4;
-						NrPWUpDn.Maximum = 248;
+						// LIQ mode (index 1) keeps its narrower range, as in CbBxFan_SelectedIndexChanged.
+						NrPWUpDn.Minimum = CbBxFan.SelectedIndex == 1 ? -22 : -4;
+						NrPWUpDn.Maximum = CbBxFan.SelectedIndex == 1 ? 194 : 248;
 						NrPWUpDn.Value = Convert.ToDecimal(Math.Round(fA));
 						this.labUnit.Text = cDot + "F";
 					}
@@ -479,14 +482,15 @@ namespace Velderia
 					{
 						nLab[i].Value = Convert.ToDecimal(Math.Round(mfArr[i]));
 					}
-					nLab[6].Value = Convert.ToDecimal(Math.Round(ftF[0],1));
-					nLab[7].Value = Convert.ToDecimal(Math.Round(ftF[1],1));
+					// 5.3 GPM gives 20.1 LPM, which is held at the 20 LPM maximum.
+					nLab[6].Value = Convert.ToDecimal(Math.Min(Math.Round(ftF[0],1), 20));
+					nLab[7].Value = Convert.ToDecimal(Math.Min(Math.Round(ftF[1],1), 20));
 
 					if (this.labUnit.Text != "%")
 					{
 						fR = (Convert.ToSingle(NrPWUpDn.Value) - 32) / 1.8f;
-						NrPWUpDn.Minimum = -20;
-						NrPWUpDn.Maximum = 120;
+						NrPWUpDn.Minimum = CbBxFan.SelectedIndex == 1 ? -30 : -20;
+						NrPWUpDn.Maximum = CbBxFan.SelectedIndex == 1 ? 90 : 120;
 						NrPWUpDn.Value = Convert.ToDecimal(Math.Round(fR));
 						this.labUnit.Text = cDot+"C";
 					}
@@ -635,7 +639,7 @@ namespace Velderia
 		}
 		/// <summary>
 		/// This sets the temperature and flow limits for the current unit: 0-99 and 0-119 C, or
-		/// 32-211 and 32-247 F; flow 0.1-20 LPM or 0.1-2.7 GPM.
+		/// 32-211 and 32-247 F; flow 0.1-20 LPM or 0.1-5.3 GPM.
 		/// </summary>
 		private void MsAlRyMxMn()  // 조절 유닛별 Max, Min 
 		{
@@ -644,10 +648,10 @@ namespace Velderia
 				if (cUnit > 0)  // F-GPM
 				{
 					NrUpDnA1.Minimum = 32; NrUpDnA2.Minimum = 32; NrUpDnA3.Minimum = 32; NrUpDnA6.Minimum = Convert.ToDecimal(0.1);
-					NrUpDnA1.Maximum = 211; NrUpDnA2.Maximum = 247; NrUpDnA3.Maximum = 247; NrUpDnA6.Maximum = Convert.ToDecimal(2.7);
+					NrUpDnA1.Maximum = 211; NrUpDnA2.Maximum = 247; NrUpDnA3.Maximum = 247; NrUpDnA6.Maximum = Convert.ToDecimal(5.3);
 
 					NrUpDnR1.Minimum = 32; NrUpDnR2.Minimum = 32; NrUpDnR3.Minimum = 32; NrUpDnR6.Minimum = Convert.ToDecimal(0.1);
-					NrUpDnR1.Maximum = 211; NrUpDnR2.Maximum = 247; NrUpDnR3.Maximum = 247; NrUpDnR6.Maximum = Convert.ToDecimal(2.7);
+					NrUpDnR1.Maximum = 211; NrUpDnR2.Maximum = 247; NrUpDnR3.Maximum = 247; NrUpDnR6.Maximum = Convert.ToDecimal(5.3);
 				}
 				else  // C-LPM
 				{

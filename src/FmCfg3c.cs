@@ -104,10 +104,12 @@ namespace Velderia
 			try
 			{
 				string sd = "Do you want to reset the Min and Max value?    ";
+				Form fOwner = new Form { TopMost = true };
 				DialogResult dla = MessageBox.Show(
-					new Form { TopMost = true },
+					fOwner,
 					sd, "Settings", MessageBoxButtons.YesNo, 
 					MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+				fOwner.Dispose();
 				if (dla == DialogResult.Yes)
 				{
 					string st;
@@ -150,7 +152,7 @@ namespace Velderia
 
 					int h = Location.X + (Width / 2) - (FrmExt.Width / 2);
 					int v = Location.Y + (Height / 2) - (FrmExt.Height / 2);
-					FrmExt.Location = new Point(h, v); FrmExt.ShowDialog();
+					FrmExt.Location = new Point(h, v); FrmExt.ShowDialog(); FrmExt.Dispose();
 
 					MsScanPortSet();
 				}
@@ -186,7 +188,7 @@ namespace Velderia
 
 					int h = Location.X + (Width / 2) - (FrmExt.Width / 2);
 					int v = Location.Y + (Height / 2) - (FrmExt.Height / 2);
-					FrmExt.Location = new Point(h, v); FrmExt.ShowDialog();
+					FrmExt.Location = new Point(h, v); FrmExt.ShowDialog(); FrmExt.Dispose();
 					if (ClsSys.MgBxBtnYes == true)
 					{
 						Cursor = System.Windows.Forms.Cursors.WaitCursor;

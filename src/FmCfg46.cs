@@ -179,6 +179,7 @@ namespace Velderia
                     int y = (Location.Y + Height / 2) - (mFrom.Height / 2);
                     mFrom.Location = new Point(x, y);
                     mFrom.ShowDialog();
+                    mFrom.Dispose();
                     MsScanPortSet();
                 }
                 else
@@ -213,6 +214,7 @@ namespace Velderia
                     int y = (Location.Y + Height / 2) - (mFrom.Height / 2);
                     mFrom.Location = new Point(x, y);
                     mFrom.ShowDialog();
+                    mFrom.Dispose();
                     // Disconnect is requested only after the user answers yes in the box. The wait
                     // cursor is reset by MsFormWindosSet once ActConn turns false.
                     if(ClsSys.MgBxBtnYes)
@@ -245,7 +247,9 @@ namespace Velderia
             {
                 string mC = "Do you want to reset the Min and Max value?    ";
                 Form mF = new Form() { TopMost = true };
-                if(MessageBox.Show(mF, mC, "Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                DialogResult mR = MessageBox.Show(mF, mC, "Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+                mF.Dispose();
+                if(mR == DialogResult.Yes)
                 {
                     // Clears the stored and live minimum and maximum readings for channels 0–6.
                     for(int i = 0; i < 7; i++)
@@ -504,7 +508,7 @@ namespace Velderia
         /// <summary>
         /// Sets the allowed range of each threshold box for the current unit. The Fahrenheit limits
         /// are the Celsius ones converted and rounded, for example 119 °C ≈ 247 °F and -30 °C = -22
-        /// °F. The flow limits are 20 LPM ≈ 2.7 GPM (rounded up from 2.64).
+        /// °F. The flow limits are 20 LPM ≈ 5.3 GPM (rounded up from 5.28).
         /// </summary>
         private void MsAlRyMxMn()
         {
@@ -521,7 +525,7 @@ namespace Velderia
                     NrUpDnA3.Minimum = 32;
                     NrUpDnA3.Maximum = 247;
                     NrUpDnA6.Minimum = 0.1M;
-                    NrUpDnA6.Maximum = 2.7M;
+                    NrUpDnA6.Maximum = 5.3M;
                     NrUpDnR1.Minimum = 2;
                     NrUpDnR1.Maximum = 88;
                     NrUpDnR2.Minimum = 32;
@@ -529,7 +533,7 @@ namespace Velderia
                     NrUpDnR3.Minimum = 32;
                     NrUpDnR3.Maximum = 247;
                     NrUpDnR6.Minimum = 0.1M;
-                    NrUpDnR6.Maximum = 2.7M;
+                    NrUpDnR6.Maximum = 5.3M;
                     NrPWUpDn.Minimum = -22;
                     NrPWUpDn.Maximum = 194;
                     fFlow = "GPM";
@@ -1058,6 +1062,9 @@ namespace Velderia
                     g[1] = Math.Round((v[8] * 3.7853f), 1);
                     if(g[0] == 0) g[0] = 0.1;
                     if(g[1] == 0) g[1] = 0.1;
+                    // 5.3 GPM gives 20.1 LPM, which is held at the 20 LPM maximum.
+                    if(g[0] > 20) g[0] = 20;
+                    if(g[1] > 20) g[1] = 20;
                 }
                 nC[7].Value = Convert.ToDecimal(g[0]);
                 nC[8].Value = Convert.ToDecimal(g[1]);

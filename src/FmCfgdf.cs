@@ -197,6 +197,7 @@ namespace Velderia
                     frmExitBox.Location = new Point(x, y);
 
                     frmExitBox.ShowDialog();
+                    frmExitBox.Dispose();
                     this.MsScanPortSet();
                 }
                 else
@@ -237,6 +238,7 @@ namespace Velderia
                 int y = this.Location.Y + (this.Height / 2) - (frmExitBox.Height / 2);
                 frmExitBox.Location = new Point(x, y);
                 frmExitBox.ShowDialog();
+                frmExitBox.Dispose();
                 if (!ClsSys.MgBxBtnYes)
                     return;
                 // The wait cursor is reset by MsFormWindosSet once the timer sees that ActConn has
@@ -366,12 +368,14 @@ namespace Velderia
             try
             {
                 // The confirmation box gets a TopMost owner so it is not hidden behind this form,
-                // which can itself be TopMost.
+                // which can itself be TopMost. The owner is disposed once answered.
                 Form form = new Form()
                 {
                     TopMost = true
                 };
-                if (MessageBox.Show((IWin32Window)form, "Do you want to reset the Min and Max value?    ", "Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                DialogResult answer = MessageBox.Show((IWin32Window)form, "Do you want to reset the Min and Max value?    ", "Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+                form.Dispose();
+                if (answer != DialogResult.Yes)
                     return;
                 for (int index = 0; index < 7; ++index)
                 {
@@ -449,11 +453,11 @@ namespace Velderia
                         // method stops here.
                         if (!(this.labUnit.Text != "%"))
                             return;
-                        // Only the -4 to 248 range is used, even for LIQ mode, whose normal range
-                        // is narrower.
+                        // LIQ mode (index 1) keeps its narrower range, -22 to 194; the others use
+                        // -4 to 248.
                         fanValue = Convert.ToSingle(this.NrPWUpDn.Value) * 1.8f + 32f;
-                        this.NrPWUpDn.Minimum = new Decimal(-4);
-                        this.NrPWUpDn.Maximum = new Decimal(248);
+                        this.NrPWUpDn.Minimum = new Decimal(this.CbBxFan.SelectedIndex == 1 ? -22 : -4);
+                        this.NrPWUpDn.Maximum = new Decimal(this.CbBxFan.SelectedIndex == 1 ? 194 : 248);
                         this.NrPWUpDn.Value = Convert.ToDecimal(Math.Round((double)fanValue));
                         this.labUnit.Text = this.cDot + "F";
                     }
@@ -470,13 +474,14 @@ namespace Velderia
                         this.MsAlRyMxMn();
                         for (int index = 0; index < 6; ++index)
                             boxes[index].Value = Convert.ToDecimal(Math.Round((double)temps[index]));
-                        boxes[6].Value = Convert.ToDecimal(Math.Round((double)flows[0], 1));
-                        boxes[7].Value = Convert.ToDecimal(Math.Round((double)flows[1], 1));
+                        // 5.3 GPM gives 20.1 LPM, which is held at the 20 LPM maximum.
+                        boxes[6].Value = Convert.ToDecimal(Math.Min(Math.Round((double)flows[0], 1), 20));
+                        boxes[7].Value = Convert.ToDecimal(Math.Min(Math.Round((double)flows[1], 1), 20));
                         if (!(this.labUnit.Text != "%"))
                             return;
                         fanValue = (Convert.ToSingle(this.NrPWUpDn.Value) - 32f) / 1.8f;
-                        this.NrPWUpDn.Minimum = new Decimal(-20);
-                        this.NrPWUpDn.Maximum = new Decimal(120);
+                        this.NrPWUpDn.Minimum = new Decimal(this.CbBxFan.SelectedIndex == 1 ? -30 : -20);
+                        this.NrPWUpDn.Maximum = new Decimal(this.CbBxFan.SelectedIndex == 1 ? 90 : 120);
                         this.NrPWUpDn.Value = Convert.ToDecimal(Math.Round((double)fanValue));
                         this.labUnit.Text = this.cDot + "C";
                     }
@@ -699,7 +704,7 @@ namespace Velderia
         /// <summary>
         /// Sets the range of each threshold box for the current unit, and sets the unit labels. In
         /// Fahrenheit, 32 to 211 and 32 to 247 match 0 to 99 °C and 0 to 119 °C. The flow range is
-        /// 0.1 to 2.7 GPM instead of 0.1 to 20 LPM.
+        /// 0.1 to 5.3 GPM instead of 0.1 to 20 LPM.
         /// </summary>
         private void MsAlRyMxMn()
         {
@@ -710,13 +715,13 @@ namespace Velderia
                     this.NrUpDnA1.Minimum = new Decimal(32);
                     this.NrUpDnA2.Minimum = new Decimal(32);
                     this.NrUpDnA3.Minimum = new Decimal(32);
-                    // new Decimal(1, 0, 0, false, 1) is 0.1 (mantissa 1, scale 1), and 27 with
-                    // scale 1 is 2.7.
+                    // new Decimal(1, 0, 0, false, 1) is 0.1 (mantissa 1, scale 1), and 53 with
+                    // scale 1 is 5.3.
                     this.NrUpDnA6.Minimum = new Decimal(1, 0, 0, false, (byte)1);
                     this.NrUpDnA1.Maximum = new Decimal(211);
                     this.NrUpDnA2.Maximum = new Decimal(247);
                     this.NrUpDnA3.Maximum = new Decimal(247);
-                    this.NrUpDnA6.Maximum = new Decimal(27, 0, 0, false, (byte)1);
+                    this.NrUpDnA6.Maximum = new Decimal(53, 0, 0, false, (byte)1);
                     this.NrUpDnR1.Minimum = new Decimal(32);
                     this.NrUpDnR2.Minimum = new Decimal(32);
                     this.NrUpDnR3.Minimum = new Decimal(32);
@@ -724,7 +729,7 @@ namespace Velderia
                     this.NrUpDnR1.Maximum = new Decimal(211);
                     this.NrUpDnR2.Maximum = new Decimal(247);
                     this.NrUpDnR3.Maximum = new Decimal(247);
-                    this.NrUpDnR6.Maximum = new Decimal(27, 0, 0, false, (byte)1);
+                    this.NrUpDnR6.Maximum = new Decimal(53, 0, 0, false, (byte)1);
                 }
                 else
                 {

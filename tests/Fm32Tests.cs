@@ -213,15 +213,21 @@ namespace Velderia.Tests
             }
         }
 
-        // Job 7: unit switch
+        // Job 7: unit switch; a 20 LPM relay flow is 5.3 GPM and comes back as 20 LPM.
         [Fact]
         public void SwitchingTheUnitConvertsTheBoxesAndApplyShowsFahrenheit()
         {
-            using (new ClsHarness("32"))
+            using (new ClsHarness("/dev/ttyUSB0", "32", "ry6=20"))
             {
                 FmMain32 m = MfMain<FmMain32>();
                 FmCfg32 c = MfCfg<FmCfg32>(m);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
+                Assert.Equal(5.3m, MfNum(c, "NrUpDnR6").Value);
+                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 0;
+                Assert.Equal(20m, MfNum(c, "NrUpDnR6").Value);
+                Assert.Equal(40, MfNum(c, "NrUpDnA1").Value);
+                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
+                Assert.Empty(ClsHarness.Messages);
                 Assert.Equal(104, MfNum(c, "NrUpDnA1").Value);
                 Assert.Equal(113, MfNum(c, "NrUpDnA2").Value);
                 Assert.Equal(0.3m, MfNum(c, "NrUpDnA6").Value);

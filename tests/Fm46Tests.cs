@@ -212,15 +212,21 @@ namespace Velderia.Tests
             }
         }
 
-        // Job 7: the unit switch converts the boxes; Apply puts the unit in Fahrenheit.
+        // Job 7: the unit switch converts the boxes (a 20 LPM relay flow is 5.3 GPM and comes
+        // back as 20 LPM); Apply puts the unit in Fahrenheit.
         [Fact]
         public void SwitchingTheUnitConvertsTheBoxesAndApplyShowsFahrenheit()
         {
-            using (new ClsHarness("46"))
+            using (new ClsHarness("/dev/ttyUSB0", "46", "ry6=20"))
             {
                 FmMain46 m = MfMain<FmMain46>();
                 FmCfg46 c = MfCfg<FmCfg46>(m);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
+                Assert.Equal(5.3m, MfNum(c, "NrUpDnR6").Value);
+                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 0;
+                Assert.Equal(20m, MfNum(c, "NrUpDnR6").Value);
+                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
+                Assert.Empty(ClsHarness.Messages);
                 Assert.Equal(9m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA1").Value);
                 Assert.Equal(113m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA2").Value);
                 Assert.Equal(77m, ClsHarness.Get<NumericUpDown>(c, "NrPWUpDn").Value);

@@ -205,19 +205,24 @@ namespace Velderia.Tests
             }
         }
 
-        // Job 7: the unit switch
+        // Job 7: the unit switch; a 20 LPM relay flow is 5.3 GPM and comes back as 20 LPM.
         [Fact]
         public void SwitchingTheUnitConvertsTheBoxesAndApplyShowsFahrenheit()
         {
-            using (new ClsHarness("df"))
+            using (new ClsHarness("/dev/ttyUSB0", "df", "ry6=20"))
             {
                 FmMaindf m = MfMain<FmMaindf>();
                 FmCfgdf c = MfCfg<FmCfgdf>(m);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
+                Assert.Equal(5.3m, MfNum(c, "NrUpDnR6").Value);
+                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 0;
+                Assert.Equal(20m, MfNum(c, "NrUpDnR6").Value);
+                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
+                Assert.Empty(ClsHarness.Messages);
                 Assert.Equal(104m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA1").Value);
                 Assert.Equal(113m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnR1").Value);
                 Assert.Equal(0.3m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA6").Value);
-                Assert.Equal(0.1m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnR6").Value);
+                Assert.Equal(5.3m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnR6").Value);
                 Assert.Equal("°F", MfText(c, "lab1"));
                 Assert.Equal("GPM", MfText(c, "labFlow1"));
                 MsClick(c, "BtnApply_Click");
