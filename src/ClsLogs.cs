@@ -111,8 +111,7 @@ namespace Velderia
                 lines = date + "," + time + cKSMs + System.Environment.NewLine;
                 if (cKSMs != "none") 
                 {
-                    // A new file gets only the header; the first data row built above is
-                    // overwritten and not written on that call.
+                    // A new file gets the header, then the data row built above.
                     if (!File.Exists(filePath))
                     {
                         // The header depends on firmware; "3c" has eight channel pairs, the others
@@ -136,7 +135,7 @@ namespace Velderia
             
                         lines += System.Environment.NewLine;
                         
-                        File.WriteAllText(filePath, lines);
+                        File.WriteAllText(filePath, lines + date + "," + time + cKSMs + System.Environment.NewLine);
                     }
                     else
                     {

@@ -60,6 +60,7 @@ namespace Velderia
                     ClsSys.FrmMsgBox = "Exit";
                     Form f = new FrmExitBox();
                     f.ShowDialog();
+                    f.Dispose();
                     e.Cancel = true;
                     pEndState = false;
                 }
@@ -120,6 +121,7 @@ namespace Velderia
         {
             Form f = new FrmAbout();
             f.ShowDialog();
+            f.Dispose();
         }
         private void BtnSetup_Click(object sender, EventArgs e)
         {
@@ -1843,6 +1845,8 @@ namespace Velderia
                     ClsReceive.ActOn = false;
                     ClsLogs.SystemLogs(ActCHEX.ToString() + "Byte Count does not match.");
                 }
+                // A port that gave no valid reply is not kept open.
+                if (!ClsReceive.ActOn) { SPort.Close(); }
             }
             catch (Exception ex)
             {
@@ -1906,11 +1910,14 @@ namespace Velderia
                 ActCHEX = ClsSerial.cHEXs;
                 if (ActCHEX == 43)
                 {
+                    // A reply that fails the checksum does not replace the last good one.
+                    string[] arrLast = (string[])ClsReceive.arrHexVelderia.Clone();
                     ClsReceive.HexData = ClsReceive.Byte;
                     ClsReceive.CArrayHex();
                     ClsReceive.ActOn = ClsSerial.MfChkSum(ClsReceive.arrHexVelderia[ActCHEX - 1]);     // Checksum Check
                     if (!ClsReceive.ActOn)
                     {
+                        arrLast.CopyTo(ClsReceive.arrHexVelderia, 0);
                         ClsLogs.SystemLogs("Checksum failed.");
                     }
                 }

@@ -105,7 +105,7 @@ namespace Velderia
                     // pEndState blocks the tray menu and double-click while the dialog is open.
                     pEndState = true;
                     ClsSys.FrmMsgBox = "Exit";
-                    Form pForm1 = new FrmExitBox(); pForm1.ShowDialog();
+                    Form pForm1 = new FrmExitBox(); pForm1.ShowDialog(); pForm1.Dispose();
                     e.Cancel = true; 
                     pEndState = false;
                 }
@@ -134,7 +134,7 @@ namespace Velderia
         //About Button
         private void BtnAbout_Click(object sender, EventArgs e)
         {
-            Form pForm1 = new FrmAbout(); pForm1.ShowDialog();
+            Form pForm1 = new FrmAbout(); pForm1.ShowDialog(); pForm1.Dispose();
         }
         #endregion
 
@@ -2098,6 +2098,8 @@ namespace Velderia
                     ClsReceive.ActOn = false;
                     ClsLogs.SystemLogs( HEXs.ToString() + "Byte Count does not match.");
                 }
+                // A port that gave no valid reply is not kept open.
+                if (!ClsReceive.ActOn) { sPort.Close(); }
             }
             catch (Exception ex)
             {
@@ -2179,12 +2181,15 @@ namespace Velderia
                 // A 51-byte reply only counts as alive when its checksum passes.
                 if (HEXs == 51)
                 {
+                    // A reply that fails the checksum does not replace the last good one.
+                    string[] arrLast = (string[])ClsReceive.arrHexVelderia.Clone();
                     ClsReceive.HexData = ClsReceive.Byte;
                     ClsReceive.CArrayHex();
                     //Check if CheckSum value is correct
                     ClsReceive.ActOn = ClsSerial.MfChkSum(ClsReceive.arrHexVelderia[HEXs-1]);
                     if (!ClsReceive.ActOn)// Checksum Fail
                     {
+                        arrLast.CopyTo(ClsReceive.arrHexVelderia, 0);
                         ClsLogs.SystemLogs("Checksum failed.");
                     }
 

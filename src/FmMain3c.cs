@@ -236,6 +236,7 @@ namespace Velderia
                     ClsSys.FrmMsgBox = "Exit";      // FrmExit Closeing Message
                     Form Fexit = new FrmExitBox();  // Exit Form 
                     Fexit.ShowDialog();
+                    Fexit.Dispose();
                     e.Cancel = true;				// exit cancel
                     pEndState = false;				// released end sequence 
                 }
@@ -267,6 +268,7 @@ namespace Velderia
         {
             Form fAbout = new FrmAbout();
             fAbout.ShowDialog();
+            fAbout.Dispose();
         }
         #endregion
 
@@ -2523,6 +2525,8 @@ namespace Velderia
                     ClsReceive.ActOn = false; // If it's not 51 bytes, it means error.
                     ClsLogs.SystemLogs(($"{myHEX}Byte Count does not match."));
                 }
+                // A port that gave no valid reply is not kept open.
+                if (!ClsReceive.ActOn) { sPort.Close(); }
             }
             catch (Exception ex)
             {
@@ -2601,6 +2605,8 @@ namespace Velderia
 				// If the receive data is not 51 bytes: error
                 if (num == 51) 
                 {
+                    // A reply that fails the checksum does not replace the last good one.
+                    string[] arrLast = (string[])ClsReceive.arrHexVelderia.Clone();
                     ClsReceive.HexData = ClsReceive.Byte;  // accumulate variable
                     ClsReceive.CArrayHex();                // Receive data separated by channel.
 
@@ -2608,6 +2614,7 @@ namespace Velderia
 
                     if (!ClsReceive.ActOn) //Check sum false?
                     {
+                        arrLast.CopyTo(ClsReceive.arrHexVelderia, 0);
                         ClsLogs.SystemLogs("Checksum failed.");
                     }
                 }

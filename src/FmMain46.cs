@@ -128,6 +128,7 @@ namespace Velderia
           ClsSys.FrmMsgBox = "Exit";
           Form fExit = new FrmExitBox();
           fExit.ShowDialog();
+          fExit.Dispose();
           // The close is always cancelled here, so leaving the program is left to the exit dialog.
           e.Cancel = true;
           pEndState = false;
@@ -526,6 +527,7 @@ namespace Velderia
     {
       Form fAbout = new FrmAbout();
       fAbout.ShowDialog();
+      fAbout.Dispose();
     }
     #endregion
 
@@ -2087,6 +2089,8 @@ namespace Velderia
           ClsReceive.ActOn = false;
           ClsLogs.SystemLogs(fHEXs.ToString() + "Byte Count does not match.");            
         }        
+        // A port that gave no valid reply is not kept open.
+        if (!ClsReceive.ActOn) { sPort.Close(); }
       }
       catch (Exception ex) 
       { 
@@ -2171,12 +2175,15 @@ namespace Velderia
         if (fHEXs == 54)
         {
           // Receive Hex String To Array
+          // A reply that fails the checksum does not replace the last good one.
+          string[] arrLast = (string[])ClsReceive.arrHexVelderia.Clone();
           ClsReceive.HexData = ClsReceive.Byte;
           ClsReceive.CArrayHex();
 
           ClsReceive.ActOn = ClsSerial.MfChkSum(ClsReceive.arrHexVelderia[fHEXs - 1]);
           if (!ClsReceive.ActOn)
           {
+            arrLast.CopyTo(ClsReceive.arrHexVelderia, 0);
             ClsLogs.SystemLogs("Checksum failed.");
           }
         }
@@ -2335,41 +2342,41 @@ namespace Velderia
     #endregion
 
     #region // 마우스 무브 온 이벤트
-    // 채널 Chart 볼드체
+    // 채널 Chart 볼드체; the bold font is made once per hover, not on every move.
     private void Nam1_MouseMove(object sender, MouseEventArgs e)
     {
       Nam1.ForeColor = Color.White;
-      Nam1.Font = new Font("Arial", 9.0f, FontStyle.Bold);
+      if (!Nam1.Font.Bold) Nam1.Font = new Font("Arial", 9.0f, FontStyle.Bold);
     }
 
     private void Nam2_MouseMove(object sender, MouseEventArgs e)
     {
       Nam2.ForeColor = Color.White;
-      Nam2.Font = new Font("Arial", 9.0f, FontStyle.Bold);
+      if (!Nam2.Font.Bold) Nam2.Font = new Font("Arial", 9.0f, FontStyle.Bold);
     }
 
     private void Nam3_MouseMove(object sender, MouseEventArgs e)
     {
       Nam3.ForeColor = Color.White;
-      Nam3.Font = new Font("Arial", 9.0f, FontStyle.Bold);
+      if (!Nam3.Font.Bold) Nam3.Font = new Font("Arial", 9.0f, FontStyle.Bold);
     }
 
     private void Nam4_MouseMove(object sender, MouseEventArgs e)
     {
       Nam4.ForeColor = Color.White;
-      Nam4.Font = new Font("Arial", 9.0f, FontStyle.Bold);
+      if (!Nam4.Font.Bold) Nam4.Font = new Font("Arial", 9.0f, FontStyle.Bold);
     }
 
     private void Nam5_MouseMove(object sender, MouseEventArgs e)
     {
       Nam5.ForeColor = Color.White;
-      Nam5.Font = new Font("Arial", 9.0f, FontStyle.Bold);
+      if (!Nam5.Font.Bold) Nam5.Font = new Font("Arial", 9.0f, FontStyle.Bold);
     }
 
     private void Nam6_MouseMove(object sender, MouseEventArgs e)
     {
       Nam6.ForeColor = Color.White;
-      Nam6.Font = new Font("Arial", 9.0f, FontStyle.Bold);
+      if (!Nam6.Font.Bold) Nam6.Font = new Font("Arial", 9.0f, FontStyle.Bold);
     }
 
     // 채널 Chart 일반체

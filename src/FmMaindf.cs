@@ -98,6 +98,7 @@ namespace Velderia
                     ClsSys.FrmMsgBox = "Exit";
                     Form f = new FrmExitBox();
                     f.ShowDialog();
+                    f.Dispose();
                     e.Cancel = true;
                     pEndState = false;
                 }
@@ -538,6 +539,7 @@ namespace Velderia
         {
             Form fm = new FrmAbout();
             fm.ShowDialog();
+            fm.Dispose();
         }
 
         private void MnuTrayIcon_Opening(object sender, CancelEventArgs e)
@@ -2350,6 +2352,8 @@ namespace Velderia
                     ClsReceive.ActOn = false;
                     ClsLogs.SystemLogs(cLen.ToString() + "Byte Count does not match.");
                 }
+                // A port that gave no valid reply is not kept open.
+                if (!ClsReceive.ActOn) { sPort.Close(); }
             }
             catch (Exception ex)
             {
@@ -2420,11 +2424,14 @@ namespace Velderia
                 cLen = ClsSerial.cHEXs;
                 if (cLen == 51)
                 {
+                    // A reply that fails the checksum does not replace the last good one.
+                    string[] arrLast = (string[])ClsReceive.arrHexVelderia.Clone();
                     ClsReceive.HexData = ClsReceive.Byte;
                     ClsReceive.CArrayHex();
                     ClsReceive.ActOn = ClsSerial.MfChkSum(ClsReceive.arrHexVelderia[cLen - 1]);
                     if (ClsReceive.ActOn == false)
                     {
+                        arrLast.CopyTo(ClsReceive.arrHexVelderia, 0);
                         ClsLogs.SystemLogs("Checksum failed.");
                     }
                 }

@@ -266,6 +266,8 @@ namespace Velderia
                ClsReceive.ActOn = false; 
                ClsLogs.SystemLogs(cHEXs.ToString() + "Byte Count does not match."); 
             }   
+            // A port that gave no valid reply is not kept open.
+            if (!ClsReceive.ActOn) { SPort.Close(); }
             
           } catch ( Exception e ) {
             ClsReceive.ActOn = false;
@@ -325,7 +327,11 @@ namespace Velderia
                		MainFrm.Hide();
                } 
                
-            } catch {}
+            } catch ( Exception e ) {
+                // A failure is shown and the program ends, as for an unknown firmware above.
+                MessageBox.Show(e.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ClsSys.CEndTMS();
+            }
         }
   
         /// <summary>

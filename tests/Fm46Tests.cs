@@ -52,6 +52,25 @@ namespace Velderia.Tests
                 Assert.True(ClsHarness.Until(() => MfText(m, "labMessage") == "Connecting" && MfText(m, "Cur1") == "", 8000));
                 h.Pause(false);
                 Assert.True(ClsHarness.Until(() => MfText(m, "Cur1") == "31.0 °C", 10000));
+
+                // One reply with a bad checksum (LIQ would read 60.0) changes no reading or max.
+                h.Pause(true);
+                System.Threading.Tasks.Task bad = System.Threading.Tasks.Task.Run(() =>
+                {
+                    using (FileStream far = new FileStream("/tmp/velderia-testttyUSB0", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+                    {
+                        while (far.ReadByte() != 0xCF) { }
+                        far.ReadByte();
+                        byte[] reply = new byte[54];
+                        reply[0] = 0x46; reply[1] = 0x01; reply[2] = 0x0A; reply[3] = 0x28; reply[53] = 0xFF;
+                        far.Write(reply, 0, reply.Length);
+                    }
+                });
+                Assert.True(ClsHarness.Until(() => bad.IsCompleted, 5000));
+                h.Pause(false);
+                ClsHarness.Until(() => false, 2500);
+                Assert.Equal("31.0 °C", MfText(m, "Cur1"));
+                Assert.Equal("31.0", MfText(m, "Max1"));
             }
         }
 
