@@ -459,11 +459,8 @@ namespace Velderia
 						// This runs only when the fan setpoint is a temperature. A percent
 						// setpoint does not change with the unit.
 						fA = Convert.ToSingle(NrPWUpDn.Value) * 1.8f + 32;
-						// LIQ mode (index 1) keeps its narrower range, as in CbBxFan_SelectedIndexChanged.
-						NrPWUpDn.Minimum = CbBxFan.SelectedIndex == 1 ? -22 : -4;
-						NrPWUpDn.Maximum = CbBxFan.SelectedIndex == 1 ? 194 : 248;
-						NrPWUpDn.Value = Convert.ToDecimal(Math.Round(fA));
-						this.labUnit.Text = cDot + "F";
+						// The fan mode's range and label in the new unit; LIQ mode's is narrower.
+						MsViewTmpFan(CbBxFan.SelectedIndex, Convert.ToDecimal(Math.Round(fA)));
 					}
 				}
 				else // 'C-LPM'
@@ -489,10 +486,7 @@ namespace Velderia
 					if (this.labUnit.Text != "%")
 					{
 						fR = (Convert.ToSingle(NrPWUpDn.Value) - 32) / 1.8f;
-						NrPWUpDn.Minimum = CbBxFan.SelectedIndex == 1 ? -30 : -20;
-						NrPWUpDn.Maximum = CbBxFan.SelectedIndex == 1 ? 90 : 120;
-						NrPWUpDn.Value = Convert.ToDecimal(Math.Round(fR));
-						this.labUnit.Text = cDot+"C";
+						MsViewTmpFan(CbBxFan.SelectedIndex, Convert.ToDecimal(Math.Round(fR)));
 					}
 				}
 			}

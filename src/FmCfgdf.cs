@@ -453,13 +453,9 @@ namespace Velderia
                         // method stops here.
                         if (!(this.labUnit.Text != "%"))
                             return;
-                        // LIQ mode (index 1) keeps its narrower range, -22 to 194; the others use
-                        // -4 to 248.
+                        // The fan mode's range and label in the new unit; LIQ mode's is narrower.
                         fanValue = Convert.ToSingle(this.NrPWUpDn.Value) * 1.8f + 32f;
-                        this.NrPWUpDn.Minimum = new Decimal(this.CbBxFan.SelectedIndex == 1 ? -22 : -4);
-                        this.NrPWUpDn.Maximum = new Decimal(this.CbBxFan.SelectedIndex == 1 ? 194 : 248);
-                        this.NrPWUpDn.Value = Convert.ToDecimal(Math.Round((double)fanValue));
-                        this.labUnit.Text = this.cDot + "F";
+                        this.MsViewTmpFan(this.CbBxFan.SelectedIndex, Convert.ToDecimal(Math.Round((double)fanValue)));
                     }
                     else
                     {
@@ -480,10 +476,7 @@ namespace Velderia
                         if (!(this.labUnit.Text != "%"))
                             return;
                         fanValue = (Convert.ToSingle(this.NrPWUpDn.Value) - 32f) / 1.8f;
-                        this.NrPWUpDn.Minimum = new Decimal(this.CbBxFan.SelectedIndex == 1 ? -30 : -20);
-                        this.NrPWUpDn.Maximum = new Decimal(this.CbBxFan.SelectedIndex == 1 ? 90 : 120);
-                        this.NrPWUpDn.Value = Convert.ToDecimal(Math.Round((double)fanValue));
-                        this.labUnit.Text = this.cDot + "C";
+                        this.MsViewTmpFan(this.CbBxFan.SelectedIndex, Convert.ToDecimal(Math.Round((double)fanValue)));
                     }
                 }
             }
