@@ -210,6 +210,19 @@ namespace Velderia.Tests
         }
 
         /// <summary>
+        /// Unit switch of a settings dialog whose unit reports a 20 LPM relay flow: it is 5.3 GPM
+        /// in Fahrenheit and 20 LPM again in Celsius, with no error box.
+        /// </summary>
+        public static void MsFlowRoundTrip(Form c)
+        {
+            Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
+            Assert.Equal(5.3m, MfNum(c, "NrUpDnR6").Value);
+            Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 0;
+            Assert.Equal(20m, MfNum(c, "NrUpDnR6").Value);
+            Assert.Empty(Messages);
+        }
+
+        /// <summary>
         /// Pumps messages until cond holds or ms pass.
         /// </summary>
         public static bool Until(Func<bool> cond, int ms)

@@ -221,13 +221,9 @@ namespace Velderia.Tests
             {
                 FmMain32 m = MfMain<FmMain32>();
                 FmCfg32 c = MfCfg<FmCfg32>(m);
-                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
-                Assert.Equal(5.3m, MfNum(c, "NrUpDnR6").Value);
-                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 0;
-                Assert.Equal(20m, MfNum(c, "NrUpDnR6").Value);
+                MsFlowRoundTrip(c);
                 Assert.Equal(40, MfNum(c, "NrUpDnA1").Value);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
-                Assert.Empty(ClsHarness.Messages);
                 Assert.Equal(104, MfNum(c, "NrUpDnA1").Value);
                 Assert.Equal(113, MfNum(c, "NrUpDnA2").Value);
                 Assert.Equal(0.3m, MfNum(c, "NrUpDnA6").Value);

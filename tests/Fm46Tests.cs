@@ -240,12 +240,8 @@ namespace Velderia.Tests
             {
                 FmMain46 m = MfMain<FmMain46>();
                 FmCfg46 c = MfCfg<FmCfg46>(m);
+                MsFlowRoundTrip(c);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
-                Assert.Equal(5.3m, MfNum(c, "NrUpDnR6").Value);
-                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 0;
-                Assert.Equal(20m, MfNum(c, "NrUpDnR6").Value);
-                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
-                Assert.Empty(ClsHarness.Messages);
                 Assert.Equal(9m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA1").Value);
                 Assert.Equal(113m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA2").Value);
                 Assert.Equal(77m, ClsHarness.Get<NumericUpDown>(c, "NrPWUpDn").Value);

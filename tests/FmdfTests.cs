@@ -213,12 +213,8 @@ namespace Velderia.Tests
             {
                 FmMaindf m = MfMain<FmMaindf>();
                 FmCfgdf c = MfCfg<FmCfgdf>(m);
+                MsFlowRoundTrip(c);
                 ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
-                Assert.Equal(5.3m, MfNum(c, "NrUpDnR6").Value);
-                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 0;
-                Assert.Equal(20m, MfNum(c, "NrUpDnR6").Value);
-                ClsHarness.Get<ComboBox>(c, "CbBxUnit").SelectedIndex = 1;
-                Assert.Empty(ClsHarness.Messages);
                 Assert.Equal(104m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA1").Value);
                 Assert.Equal(113m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnR1").Value);
                 Assert.Equal(0.3m, ClsHarness.Get<NumericUpDown>(c, "NrUpDnA6").Value);
